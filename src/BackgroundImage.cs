@@ -21,12 +21,12 @@ namespace XBOX_Platforming_Test
 
         public int scrollSpeed = 1;
 
-        public BackgroundImage(Game game, Vector2 position, Texture2D texture, int scrollSpeed)
+        public BackgroundImage(Game game, Vector2 position, Texture2D texture, float scrollSpeed)
             : base(game)
         {
             this.position = position;
             this.texture = texture;
-            this.scrollSpeed = scrollSpeed;
+            this.scrollSpeed = (int)scrollSpeed;
 
             // Registering here lets Update run every frame. Drawing is left to customDraw, which
             // the caller invokes.

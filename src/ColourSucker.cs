@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -82,7 +81,7 @@ namespace XBOX_Platforming_Test
                 }
                 drawPosition = Game1.Camera.ApplyTransformations(Position);
                 // Alpha from 55 up: sDelay 300 gives 205, and 0 gives 55.
-                Colour = new Color(255, 255, 255, (byte)((sDelay / 2) + 55));
+                Colour = new Color(255, 255, 255, (int)(byte)((sDelay / 2) + 55));
 
                 if (sDelay == 0)
                 {
@@ -91,7 +90,7 @@ namespace XBOX_Platforming_Test
 
                 // The box and sheet cell follow where the player aims: ahead or down use a tall 40
                 // by 80 cell, up uses a wide 80 by 40 cell.
-                if (player.yDir == YDir.None)
+                if (player.yDir == YDir.Center)
                 {
                     this.BoundingBox.Width = 40;
                     this.BoundingBox.Height = 80;

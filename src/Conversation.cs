@@ -4,7 +4,6 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -1106,7 +1105,7 @@ namespace XBOX_Platforming_Test
 
             // The background and the text use convoFade as alpha, so both fade in together from 0
             // to 255.
-            spriteBatch.Draw(BG, Vector2.Zero, new Color(255, 255, 255, convoFade));
+            spriteBatch.Draw(BG, Vector2.Zero, new Color(255, 255, 255, (int)convoFade));
             
             // Portraits appear only from alpha 192 onward. During the first 20 fade steps only the
             // background and the text are visible.
@@ -1115,18 +1114,18 @@ namespace XBOX_Platforming_Test
                 //Heh. White draws left.
                 spriteBatch.Draw(white, LPicV,
                     new Rectangle(currentLNum * 288, 0, 288, 288), 
-                    new Color(192, 192, 192, currentLFade));
+                    new Color(192, 192, 192, (int)currentLFade));
 
                 //The other speaker draws right
                 spriteBatch.Draw(getRPic(), RPicV,
                     new Rectangle(currentRNum * 288, 0, 288, 288),
-                    new Color(192, 192, 192, currentRFade));
+                    new Color(192, 192, 192, (int)currentRFade));
             }
 
             // The line is drawn at a fixed position with no wrapping. Line breaks come only from
             // the newlines written into the script text.
             spriteBatch.DrawString(testFont, currentLine, textVector,
-                new Color(255, 255, 255, convoFade)); 
+                new Color(255, 255, 255, (int)convoFade)); 
         }
     }
 }

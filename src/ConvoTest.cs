@@ -103,7 +103,7 @@ namespace XBOX_Platforming_Test
                         {
                             drawMe = true;
                         }
-                        if (player.yDir == Player.YDIR.Idle && player.State == (Player.STATE.Walking))
+                        if (player.yDir == YDir.Center && player.State == (PlayerState.Walking))
                         {
                             // readyToInteract is consumed so that one press starts one
                             // conversation.
@@ -139,7 +139,7 @@ namespace XBOX_Platforming_Test
                 // The 64-pixel frame is scaled to 88 pixels and centred 108 pixels above the box.
                 spriteBatch.Draw(Game1.commonTextures.thumbStick, new Rectangle((int)(drawPosition.X + this.BoundingBox.Width / 2f - 44),
                                                         (int)drawPosition.Y - 108 ,
-                                88, 88), new Rectangle(frame * 64, 0, 64, 64), new Color(255, 160, 160, drawAlpha));
+                                88, 88), new Rectangle(frame * 64, 0, 64, 64), new Color(255, 160, 160, (int)drawAlpha));
         }
 
     }

@@ -261,12 +261,12 @@ namespace XBOX_Platforming_Test
 
             if (this.Current != null)
             {
-                spriteBatch.Draw(this.Current, Vector2.Zero, new Color(255, 255, 255, this.transitionAlpha));
+                spriteBatch.Draw(this.Current, Vector2.Zero, new Color(255, 255, 255, (int)this.transitionAlpha));
             }
 
             // A black overlay that covers the whole 1280x720 screen; fadeAlpha sets how dark it
             // is.
-            spriteBatch.Draw(Game1.commonTextures.empty, new Rectangle(0, 0, 1280, 720), new Color(0, 0, 0, fadeAlpha));
+            spriteBatch.Draw(Game1.commonTextures.empty, new Rectangle(0, 0, 1280, 720), new Color(0, 0, 0, (int)fadeAlpha));
 
             spriteBatch.End();
         }

@@ -61,7 +61,7 @@ namespace XBOX_Platforming_Test
                     }
                     // Interaction needs an idle player with no up/down input; readyToInteract is
                     // cleared so one press starts the conversation once.
-                    if (((player.yDir == YDir.NEUTRAL) && (player.State == PlayerState.IDLE)) && player.readyToInteract)
+                    if (((player.yDir == YDir.Center) && (player.State == PlayerState.Idle)) && player.readyToInteract)
                     {
                         Conversation.getInstance().convoKey = this.cKey;
                         player.readyToInteract = false;

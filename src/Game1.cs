@@ -8,7 +8,6 @@ using System.Xml.Serialization;			// provides access to the Xml Serializer
 using Microsoft.Xna.Framework;			// provides the bulk of XNA game related functions like SpriteBatch
 using Microsoft.Xna.Framework.Audio;		// Provides access to audiofunctions
 using Microsoft.Xna.Framework.Content;		// required to Load/Unload content
-using Microsoft.Xna.Framework.GamerServices;	// provides signin functions
 using Microsoft.Xna.Framework.Graphics;		// required for textures, fonts and 2D/3D drawing
 using Microsoft.Xna.Framework.Input;		// required to check for buttonpresses (both Keyboard and GamePad)
 using Microsoft.Xna.Framework.Storage;		// provides storagedevice serializer
@@ -16,51 +15,13 @@ using Microsoft.Xna.Framework.Storage;		// provides storagedevice serializer
 using XBOX_Platforming_Test.Levels;		// Level to Serialize for Saving, Paths for worldmap
 
 // Added to allow Class Diagram Generation.
-using XBOX_Platforming_Test.Weapons.Shot;
-using XBOX_Platforming_Test.Objects.WorldObjects;
-using XBOX_Platforming_Test.GameBehaviour;
-using XBOX_Platforming_Test.Graphics;
-using XBOX_Platforming_Test.Hitboxes;
-using XBOX_Platforming_Test.Weapons;
-using XBOX_Platforming_Test.Particles;
-using XBOX_Platforming_Test.Objects.Entities;
-using XBOX_Platforming_Test.Objects.Entities.NPCs;
 using XBOX_Platforming_Test.Bosses;
 using XBOX_Platforming_Test.fxObjects;
-using XBOX_Platforming_Test.sfxObjects;
-using MIRIZO.XXTEA;
-using MIRIZO.Challenges;
-using MIRIZO.Tutorial;
 #endregion
 
 namespace XBOX_Platforming_Test
 {
 
-	/// <summary>
-	/// Switch enum for the different "States" of the game. This specifies what is drawn to the screen, what is being updated
-	/// and what is being accessed when player inputs a command. Game1 switches through these enums methodically to ensure that
-	/// the correct menu is displayed. 
-	/// </summary>
-	public enum GameState
-	{
-		Menu,//= 0
-
-		Playing,
-
-		Pause,
-
-		Loading,
-
-		GameOver,
-
-		Saving,
-
-		Convo,
-
-		Stats,
-
-		Credits
-	} 
 	/// <summary>
 	/// This is the main type for your game
 	/// </summary>
@@ -1417,13 +1378,13 @@ namespace XBOX_Platforming_Test
 						spriteBatch.Draw(blankTexture, new Rectangle(240, 664, 100 * Boss.health / Boss.maxHealth * 8, 32), Boss.Colour);
 					}
 					if(overlayTimer > 0)
-						spriteBatch.Draw(Overlay, new Vector2(128, 16), new Color(255, 255, 255, (byte)(overlayTimer / 100)));
+						spriteBatch.Draw(Overlay, new Vector2(128, 16), new Color(255, 255, 255, (int)(byte)(overlayTimer / 100)));
 				}
 
 				// The black cover is skipped when the fade is nearly clear or nearly full. At 248
 				// and above, the branch earlier in Draw clears the screen instead.
 				if ((!FadeOut && dramaFade > 4) || (FadeOut && dramaFade < 250))
-					spriteBatch.Draw(blankTexture, new Rectangle(0, 0, 1280, 720), new Color(0, 0, 0, dramaFade));
+					spriteBatch.Draw(blankTexture, new Rectangle(0, 0, 1280, 720), new Color(0, 0, 0, (int)dramaFade));
 
 				if (gameState == GameState.Convo)
 				{

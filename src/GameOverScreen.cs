@@ -308,7 +308,7 @@ namespace XBOX_Platforming_Test
             if (!staticOn)
             {
                 spriteBatch.Draw(gameOverMenu, new Vector2(0, 0), Color.White);
-                if (game.GameType == GameType.Regular)
+                if (game.GameType == GameType.Normal)
                 {
                     spriteBatch.Draw(gameOverTitle_Normal, new Vector2(0, 0), Color.White);
                     spriteBatch.Draw(gameOverTitleGlow_Normal, new Vector2(0, 0), new Color(255, 255, 255, (int)titleGlow));

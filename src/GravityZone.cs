@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Storage;
@@ -65,7 +64,7 @@ namespace XBOX_Platforming_Test
             }
             // The tint follows the decoration's current colour, not its target colour, and keeps a
             // fixed half alpha.
-            Colour = new Color(decoration.Colour.R, decoration.Colour.G, decoration.Colour.B, 128);
+            Colour = new Color(decoration.Colour.R, decoration.Colour.G, decoration.Colour.B, (byte)128);
             base.Update(gameTime);
         }
     }

@@ -576,13 +576,13 @@ namespace XBOX_Platforming_Test
                 {
                     // The page is drawn with its alpha from htpAlpha, so it fades in over the
                     // background.
-                    spriteBatch.Draw(this.htpCurrent, Vector2.Zero, new Color(255, 255, 255, htpAlpha));
+                    spriteBatch.Draw(this.htpCurrent, Vector2.Zero, new Color(255, 255, 255, (int)htpAlpha));
                 }
             }
 
             // Always drawn last and full screen, at 1280 by 720, so the fade covers every menu. At
             // alpha 0 nothing is visible.
-            spriteBatch.Draw(Game1.commonTextures.empty, new Rectangle(0, 0, 1280, 720), new Color(0, 0, 0, fadeOutAlpha));
+            spriteBatch.Draw(Game1.commonTextures.empty, new Rectangle(0, 0, 1280, 720), new Color(0, 0, 0, (int)fadeOutAlpha));
         }
 
     }

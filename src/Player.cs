@@ -270,7 +270,7 @@ namespace XBOX_Platforming_Test
                                     {
                                         Enemy enemy = (Enemy)other;
 
-                                        if (enemy.State != EnemyState.Dying)
+                                        if (enemy.State != EnemyState.Defeated)
                                         {
                                             takeDamage(enemy.EnemyColour, enemy.damage);
                                         }
@@ -281,7 +281,7 @@ namespace XBOX_Platforming_Test
                                         {
                                             B_Apollo apollo = (B_Apollo)other;
 
-                                            if (apollo.State != EnemyState.Dying)
+                                            if (apollo.State != BossState.Defeated)
                                             {
                                                 if (apollo.dashing)
                                                 {
@@ -298,7 +298,7 @@ namespace XBOX_Platforming_Test
                                         {
                                             B_Nemosyne nemosyne = (B_Nemosyne)other;
 
-                                            if (nemosyne.State != EnemyState.Dying)
+                                            if (nemosyne.State != BossState.Defeated)
                                             {
                                                 if (nemosyne.dashing == true)
                                                 {
@@ -312,7 +312,7 @@ namespace XBOX_Platforming_Test
                                         {
                                             Boss boss = (Boss)other;
 
-                                            if (boss.State != EnemyState.Dying)
+                                            if (boss.State != BossState.Defeated)
                                             {
                                                 takeDamage(boss.EnemyColour, boss.damage);
                                             }
@@ -579,7 +579,7 @@ namespace XBOX_Platforming_Test
                     return;
                 }
 
-                Camera camera = Game1.Camera;
+                Camera2D camera = Game1.Camera;
 
                 // White-shot recoil lasts 450 ms, counted down in whole milliseconds. All normal
                 // input is skipped during it.

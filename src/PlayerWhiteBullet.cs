@@ -72,7 +72,7 @@ namespace XBOX_Platforming_Test
                 Velocity = storedVelocity;
             }
             //no yDir
-            else if (player.yDir == YDir.None)
+            else if (player.yDir == YDir.Center)
             {
                 Position = new Vector2(player.Position.X + player.adjVector.X - 20, player.Position.Y + player.adjVector.Y - 56);
             }
@@ -113,9 +113,9 @@ namespace XBOX_Platforming_Test
             if (otherTimer <= 0)
             {
                 // The trail fades with age: alpha 185, then 115, then 55.
-                spriteBatch.Draw(Game1.commonTextures.playerShotFX, new Rectangle((int)lastPos1.X - 16, (int)lastPos1.Y - 16, width + 32, height + 32), new Rectangle(0, 0, 32, 32), new Color(Colour.R, Colour.G, Colour.B, 185));
-                spriteBatch.Draw(Game1.commonTextures.playerShotFX, new Rectangle((int)lastPos2.X - 16, (int)lastPos2.Y - 16, width + 32, height + 32), new Rectangle(0, 0, 32, 32), new Color(Colour.R, Colour.G, Colour.B, 115));
-                spriteBatch.Draw(Game1.commonTextures.playerShotFX, new Rectangle((int)lastPos3.X - 16, (int)lastPos3.Y - 16, width + 32, height + 32), new Rectangle(0, 0, 32, 32), new Color(Colour.R, Colour.G, Colour.B, 55));
+                spriteBatch.Draw(Game1.commonTextures.playerShotFX, new Rectangle((int)lastPos1.X - 16, (int)lastPos1.Y - 16, width + 32, height + 32), new Rectangle(0, 0, 32, 32), new Color(Colour.R, Colour.G, Colour.B, (byte)185));
+                spriteBatch.Draw(Game1.commonTextures.playerShotFX, new Rectangle((int)lastPos2.X - 16, (int)lastPos2.Y - 16, width + 32, height + 32), new Rectangle(0, 0, 32, 32), new Color(Colour.R, Colour.G, Colour.B, (byte)115));
+                spriteBatch.Draw(Game1.commonTextures.playerShotFX, new Rectangle((int)lastPos3.X - 16, (int)lastPos3.Y - 16, width + 32, height + 32), new Rectangle(0, 0, 32, 32), new Color(Colour.R, Colour.G, Colour.B, (byte)55));
                 spriteBatch.Draw(Game1.commonTextures.playerShotFX, new Rectangle((int)drawPosition.X - 16, (int)drawPosition.Y - 16, width + 32, height + 32), new Rectangle(0, 0, 32, 32), new Color(255, 255, 255, 128));
             }
         }

@@ -232,21 +232,21 @@ namespace XBOX_Platforming_Test
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.NonPremultiplied, SamplerState.PointClamp, DepthStencilState.None, RasterizerState.CullNone);
             {
                 spriteBatch.Draw(Stats_Background, Vector2.Zero, Color.White);
-                spriteBatch.Draw(Stats_Stats, Vector2.Zero, new Color(255, 255, 255, statsAlpha));
+                spriteBatch.Draw(Stats_Stats, Vector2.Zero, new Color(255, 255, 255, (int)statsAlpha));
 
-                spriteBatch.DrawString(testFont, time, timeV, new Color(255, 255, 255, statsAlpha));
-                spriteBatch.DrawString(testFont, deaths, deathsV, new Color(255, 255, 255, statsAlpha));
-                spriteBatch.DrawString(testFont, dodges, dodgesV, new Color(255, 255, 255, statsAlpha));
-                spriteBatch.DrawString(testFont, shotsFired, shotsFiredV, new Color(255, 255, 255, statsAlpha));
-                spriteBatch.DrawString(testFont, hitPercentage, hitPercentageV, new Color(255, 255, 255, statsAlpha));
-                spriteBatch.DrawString(testFont, energyDrained, energyDrainedV, new Color(255, 255, 255, statsAlpha));
-                spriteBatch.DrawString(testFont, damageTaken, damageTakenV, new Color(255, 255, 255, statsAlpha));
-                spriteBatch.DrawString(testFont, kills, killsV, new Color(255, 255, 255, statsAlpha));
-                spriteBatch.DrawString(testFont, favColour, favColourV, new Color(255, 255, 255, statsAlpha));
+                spriteBatch.DrawString(testFont, time, timeV, new Color(255, 255, 255, (int)statsAlpha));
+                spriteBatch.DrawString(testFont, deaths, deathsV, new Color(255, 255, 255, (int)statsAlpha));
+                spriteBatch.DrawString(testFont, dodges, dodgesV, new Color(255, 255, 255, (int)statsAlpha));
+                spriteBatch.DrawString(testFont, shotsFired, shotsFiredV, new Color(255, 255, 255, (int)statsAlpha));
+                spriteBatch.DrawString(testFont, hitPercentage, hitPercentageV, new Color(255, 255, 255, (int)statsAlpha));
+                spriteBatch.DrawString(testFont, energyDrained, energyDrainedV, new Color(255, 255, 255, (int)statsAlpha));
+                spriteBatch.DrawString(testFont, damageTaken, damageTakenV, new Color(255, 255, 255, (int)statsAlpha));
+                spriteBatch.DrawString(testFont, kills, killsV, new Color(255, 255, 255, (int)statsAlpha));
+                spriteBatch.DrawString(testFont, favColour, favColourV, new Color(255, 255, 255, (int)statsAlpha));
 
-                spriteBatch.Draw(Stats_Unlock, Vector2.Zero, new Color(255, 255, 255, unlockAlpha));
+                spriteBatch.Draw(Stats_Unlock, Vector2.Zero, new Color(255, 255, 255, (int)unlockAlpha));
 
-                spriteBatch.Draw(Game1.commonTextures.empty, new Rectangle(0, 0, 1280, 720), new Color(0, 0, 0, fadeAlpha));
+                spriteBatch.Draw(Game1.commonTextures.empty, new Rectangle(0, 0, 1280, 720), new Color(0, 0, 0, (int)fadeAlpha));
             }
             spriteBatch.End();
         }

@@ -1300,20 +1300,20 @@ namespace XBOX_Platforming_Test
             spriteBatch.Draw(Title_Background, Vector2.Zero, Color.White);                 //0
 
             #region Starfield
-            spriteBatch.Draw(Title_Text1, t1, new Color(255, 255, 255, t1Alpha));            //9
-            spriteBatch.Draw(Title_Text2, t2, new Color(255, 255, 255, t2Alpha));            //10
-            spriteBatch.Draw(Title_Text3, t3, new Color(255, 255, 255, t3Alpha));
-            spriteBatch.Draw(Title_Text4, t4, new Color(255, 255, 255, t4Alpha));
+            spriteBatch.Draw(Title_Text1, t1, new Color(255, 255, 255, (int)t1Alpha));            //9
+            spriteBatch.Draw(Title_Text2, t2, new Color(255, 255, 255, (int)t2Alpha));            //10
+            spriteBatch.Draw(Title_Text3, t3, new Color(255, 255, 255, (int)t3Alpha));
+            spriteBatch.Draw(Title_Text4, t4, new Color(255, 255, 255, (int)t4Alpha));
             #endregion
             spriteBatch.Draw(Title_SineWave, new Vector2(this.SineX, 0), Color.LightYellow);   //11
             spriteBatch.Draw(Title_SineWave, new Vector2(this.Sine2X, 0), Color.LightBlue);   //11
 
             spriteBatch.Draw(Title_Logo, new Vector2(0, 40), Color.White);                //1
-            spriteBatch.Draw(Title_LogoGlow, new Vector2(0, 40), new Color(255, 255, 255, (byte)logoGlowAlpha));  //2
+            spriteBatch.Draw(Title_LogoGlow, new Vector2(0, 40), new Color(255, 255, 255, (int)(byte)logoGlowAlpha));  //2
 
             // The background texture tinted black with alpha sdAlpha acts as a dimming layer over
             // the logo and effects.
-            spriteBatch.Draw(Title_Background, Vector2.Zero, new Color(0, 0, 0, this.sdAlpha));
+            spriteBatch.Draw(Title_Background, Vector2.Zero, new Color(0, 0, 0, (int)this.sdAlpha));
 
             if (this.everythingOK == true && this.pressedStart == true)
             {
@@ -1328,20 +1328,20 @@ namespace XBOX_Platforming_Test
 
                         if (game.wasPreviouslyInTrialMode == true)
                         {
-                            spriteBatch.Draw(Title_RootMenu_Purchase, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu1Alpha));         //7
+                            spriteBatch.Draw(Title_RootMenu_Purchase, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu1Alpha));         //7
                         }
                         else
                         {
-                            spriteBatch.Draw(Title_RootMenu_Load, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu1Alpha));         //6
+                            spriteBatch.Draw(Title_RootMenu_Load, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu1Alpha));         //6
                         }
                     }
                     else
                     {
-                        spriteBatch.Draw(Title_RootMenu_New, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu1Alpha));       //5
+                        spriteBatch.Draw(Title_RootMenu_New, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu1Alpha));       //5
 
                         if (game.wasPreviouslyInTrialMode == true)
                         {
-                            spriteBatch.Draw(Title_RootMenu_Purchase, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu1Alpha));         //7
+                            spriteBatch.Draw(Title_RootMenu_Purchase, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu1Alpha));         //7
                         }
                         else
                         {
@@ -1355,54 +1355,54 @@ namespace XBOX_Platforming_Test
                     {
                         // On the root menu the selected entry is drawn at a fixed 240 and the
                         // others follow menu1Alpha.
-                        spriteBatch.Draw(Title_RootMenu_New, Vector2.Zero, new Color(255, 255, 255, (byte)240));      //5
+                        spriteBatch.Draw(Title_RootMenu_New, Vector2.Zero, new Color(255, 255, 255, 240));      //5
 
                         if (game.wasPreviouslyInTrialMode == true)
                         {
-                            spriteBatch.Draw(Title_RootMenu_Purchase, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu1Alpha));         //7
+                            spriteBatch.Draw(Title_RootMenu_Purchase, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu1Alpha));         //7
                         }
                         else
                         {
-                            spriteBatch.Draw(Title_RootMenu_Load, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu1Alpha));         //6
+                            spriteBatch.Draw(Title_RootMenu_Load, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu1Alpha));         //6
                         }
                     }
                     else if (this.menu1Select == 2)
                     {
-                        spriteBatch.Draw(Title_RootMenu_New, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu1Alpha));       //5
+                        spriteBatch.Draw(Title_RootMenu_New, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu1Alpha));       //5
 
                         if (game.wasPreviouslyInTrialMode == true)
                         {
-                            spriteBatch.Draw(Title_RootMenu_Purchase, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu1Alpha));         //7
+                            spriteBatch.Draw(Title_RootMenu_Purchase, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu1Alpha));         //7
                         }
                         else
                         {
-                            spriteBatch.Draw(Title_RootMenu_Load, Vector2.Zero, new Color(255, 255, 255, (byte)240));         //6
+                            spriteBatch.Draw(Title_RootMenu_Load, Vector2.Zero, new Color(255, 255, 255, 240));         //6
                         }
                     }
                     else
                     {
-                        spriteBatch.Draw(Title_RootMenu_New, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu1Alpha));       //5
+                        spriteBatch.Draw(Title_RootMenu_New, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu1Alpha));       //5
 
                         if (game.wasPreviouslyInTrialMode == true)
                         {
-                            spriteBatch.Draw(Title_RootMenu_Purchase, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu1Alpha));         //7
+                            spriteBatch.Draw(Title_RootMenu_Purchase, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu1Alpha));         //7
                         }
                         else
                         {
-                            spriteBatch.Draw(Title_RootMenu_Load, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu1Alpha));         //6
+                            spriteBatch.Draw(Title_RootMenu_Load, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu1Alpha));         //6
                         }
                     }
                 }
 
-                spriteBatch.Draw(Title_RootMenu_Exit, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu1Alpha));              //8
+                spriteBatch.Draw(Title_RootMenu_Exit, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu1Alpha));              //8
                 #endregion
                 #region Last Option Menu
                 // The mode menu is drawn only when WhiteEarned is set. At alpha 0 it is invisible
                 // outside the GameType menu.
                 if (game.WhiteEarned == true)
                 {
-                    spriteBatch.Draw(Title_LastMenuNormal, new Vector2(40, 0), new Color(255, 255, 255, (byte)this.menu3Alpha));                       //16
-                    spriteBatch.Draw(Title_LastMenuWhite, new Vector2(40, 0), new Color(255, 255, 255, (byte)this.menu3Alpha));                         //17
+                    spriteBatch.Draw(Title_LastMenuNormal, new Vector2(40, 0), new Color(255, 255, 255, (int)(byte)this.menu3Alpha));                       //16
+                    spriteBatch.Draw(Title_LastMenuWhite, new Vector2(40, 0), new Color(255, 255, 255, (int)(byte)this.menu3Alpha));                         //17
                 }
                 #endregion
                 spriteBatch.Draw(Title_Picker, this.menuFinalV, Color.White);                  //4
@@ -1411,17 +1411,17 @@ namespace XBOX_Platforming_Test
                 {
                     if (this.selectedMenu == SelectedMenu.Game && this.menu2Alpha < 255)
                     {
-                        spriteBatch.Draw(Title_SecondMenu_1, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu2Alpha));      //12
-                        spriteBatch.DrawString(testFont, file1WorldName, file1WorldNamePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
-                        spriteBatch.DrawString(testFont, file1Time, file1TimePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
+                        spriteBatch.Draw(Title_SecondMenu_1, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu2Alpha));      //12
+                        spriteBatch.DrawString(testFont, file1WorldName, file1WorldNamePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
+                        spriteBatch.DrawString(testFont, file1Time, file1TimePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
 
-                        spriteBatch.Draw(Title_SecondMenu_2, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu2Alpha));      //13
-                        spriteBatch.DrawString(testFont, file2WorldName, file2WorldNamePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
-                        spriteBatch.DrawString(testFont, file2Time, file2TimePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
+                        spriteBatch.Draw(Title_SecondMenu_2, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu2Alpha));      //13
+                        spriteBatch.DrawString(testFont, file2WorldName, file2WorldNamePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
+                        spriteBatch.DrawString(testFont, file2Time, file2TimePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
 
-                        spriteBatch.Draw(Title_SecondMenu_3, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu2Alpha));      //14
-                        spriteBatch.DrawString(testFont, file3WorldName, file3WorldNamePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
-                        spriteBatch.DrawString(testFont, file3Time, file3TimePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
+                        spriteBatch.Draw(Title_SecondMenu_3, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu2Alpha));      //14
+                        spriteBatch.DrawString(testFont, file3WorldName, file3WorldNamePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
+                        spriteBatch.DrawString(testFont, file3Time, file3TimePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
                     }
                     else
                     {
@@ -1429,61 +1429,61 @@ namespace XBOX_Platforming_Test
                         {
                             // The highlighted slot draws at menu2Alpha / 4 + 192 and its text at
                             // menu2Alpha / 4 + 96. At 250 those are 254 and 158.
-                            spriteBatch.Draw(Title_SecondMenu_1, Vector2.Zero, new Color(255, 255, 255, (byte)((this.menu2Alpha / 4) + 192)));      //12
-                            spriteBatch.DrawString(testFont, file1WorldName, file1WorldNamePos, new Color(255, 255, 255, (byte)((this.menu2Alpha / 4) + 96)));
-                            spriteBatch.DrawString(testFont, file1Time, file1TimePos, new Color(255, 255, 255, (byte)((this.menu2Alpha / 4) + 96)));
+                            spriteBatch.Draw(Title_SecondMenu_1, Vector2.Zero, new Color(255, 255, 255, (int)(byte)((this.menu2Alpha / 4) + 192)));      //12
+                            spriteBatch.DrawString(testFont, file1WorldName, file1WorldNamePos, new Color(255, 255, 255, (int)(byte)((this.menu2Alpha / 4) + 96)));
+                            spriteBatch.DrawString(testFont, file1Time, file1TimePos, new Color(255, 255, 255, (int)(byte)((this.menu2Alpha / 4) + 96)));
 
-                            spriteBatch.Draw(Title_SecondMenu_2, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu2Alpha));      //13
-                            spriteBatch.DrawString(testFont, file2WorldName, file2WorldNamePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
-                            spriteBatch.DrawString(testFont, file2Time, file2TimePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
+                            spriteBatch.Draw(Title_SecondMenu_2, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu2Alpha));      //13
+                            spriteBatch.DrawString(testFont, file2WorldName, file2WorldNamePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
+                            spriteBatch.DrawString(testFont, file2Time, file2TimePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
 
-                            spriteBatch.Draw(Title_SecondMenu_3, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu2Alpha));      //14
-                            spriteBatch.DrawString(testFont, file3WorldName, file3WorldNamePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
-                            spriteBatch.DrawString(testFont, file3Time, file3TimePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
+                            spriteBatch.Draw(Title_SecondMenu_3, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu2Alpha));      //14
+                            spriteBatch.DrawString(testFont, file3WorldName, file3WorldNamePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
+                            spriteBatch.DrawString(testFont, file3Time, file3TimePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
                         }
                         else if (this.menu2Select == 2)
                         {
-                            spriteBatch.Draw(Title_SecondMenu_1, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu2Alpha));      //12
-                            spriteBatch.DrawString(testFont, file1WorldName, file1WorldNamePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
-                            spriteBatch.DrawString(testFont, file1Time, file1TimePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
+                            spriteBatch.Draw(Title_SecondMenu_1, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu2Alpha));      //12
+                            spriteBatch.DrawString(testFont, file1WorldName, file1WorldNamePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
+                            spriteBatch.DrawString(testFont, file1Time, file1TimePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
 
-                            spriteBatch.Draw(Title_SecondMenu_2, Vector2.Zero, new Color(255, 255, 255, (byte)((this.menu2Alpha / 4) + 192)));      //13
-                            spriteBatch.DrawString(testFont, file2WorldName, file2WorldNamePos, new Color(255, 255, 255, (byte)((this.menu2Alpha / 4) + 96)));
-                            spriteBatch.DrawString(testFont, file2Time, file2TimePos, new Color(255, 255, 255, (byte)((this.menu2Alpha / 4) + 96)));
+                            spriteBatch.Draw(Title_SecondMenu_2, Vector2.Zero, new Color(255, 255, 255, (int)(byte)((this.menu2Alpha / 4) + 192)));      //13
+                            spriteBatch.DrawString(testFont, file2WorldName, file2WorldNamePos, new Color(255, 255, 255, (int)(byte)((this.menu2Alpha / 4) + 96)));
+                            spriteBatch.DrawString(testFont, file2Time, file2TimePos, new Color(255, 255, 255, (int)(byte)((this.menu2Alpha / 4) + 96)));
 
-                            spriteBatch.Draw(Title_SecondMenu_3, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu2Alpha));      //14
-                            spriteBatch.DrawString(testFont, file3WorldName, file3WorldNamePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
-                            spriteBatch.DrawString(testFont, file3Time, file3TimePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
+                            spriteBatch.Draw(Title_SecondMenu_3, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu2Alpha));      //14
+                            spriteBatch.DrawString(testFont, file3WorldName, file3WorldNamePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
+                            spriteBatch.DrawString(testFont, file3Time, file3TimePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
                         }
                         else
                         {
-                            spriteBatch.Draw(Title_SecondMenu_1, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu2Alpha));      //12
-                            spriteBatch.DrawString(testFont, file1WorldName, file1WorldNamePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
-                            spriteBatch.DrawString(testFont, file1Time, file1TimePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
+                            spriteBatch.Draw(Title_SecondMenu_1, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu2Alpha));      //12
+                            spriteBatch.DrawString(testFont, file1WorldName, file1WorldNamePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
+                            spriteBatch.DrawString(testFont, file1Time, file1TimePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
 
-                            spriteBatch.Draw(Title_SecondMenu_2, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu2Alpha));      //13
-                            spriteBatch.DrawString(testFont, file2WorldName, file2WorldNamePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
-                            spriteBatch.DrawString(testFont, file2Time, file2TimePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
+                            spriteBatch.Draw(Title_SecondMenu_2, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu2Alpha));      //13
+                            spriteBatch.DrawString(testFont, file2WorldName, file2WorldNamePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
+                            spriteBatch.DrawString(testFont, file2Time, file2TimePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
 
-                            spriteBatch.Draw(Title_SecondMenu_3, Vector2.Zero, new Color(255, 255, 255, (byte)((this.menu2Alpha / 4) + 192)));      //14
-                            spriteBatch.DrawString(testFont, file3WorldName, file3WorldNamePos, new Color(255, 255, 255, (byte)((this.menu2Alpha / 4) + 96)));
-                            spriteBatch.DrawString(testFont, file3Time, file3TimePos, new Color(255, 255, 255, (byte)((this.menu2Alpha / 4) + 96)));
+                            spriteBatch.Draw(Title_SecondMenu_3, Vector2.Zero, new Color(255, 255, 255, (int)(byte)((this.menu2Alpha / 4) + 192)));      //14
+                            spriteBatch.DrawString(testFont, file3WorldName, file3WorldNamePos, new Color(255, 255, 255, (int)(byte)((this.menu2Alpha / 4) + 96)));
+                            spriteBatch.DrawString(testFont, file3Time, file3TimePos, new Color(255, 255, 255, (int)(byte)((this.menu2Alpha / 4) + 96)));
                         }
                     }
                 }
                 else
                 {
-                    spriteBatch.Draw(Title_SecondMenu_1, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu2Alpha));   //12
-                    spriteBatch.DrawString(testFont, file1WorldName, file1WorldNamePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
-                    spriteBatch.DrawString(testFont, file1Time, file1TimePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
+                    spriteBatch.Draw(Title_SecondMenu_1, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu2Alpha));   //12
+                    spriteBatch.DrawString(testFont, file1WorldName, file1WorldNamePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
+                    spriteBatch.DrawString(testFont, file1Time, file1TimePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
 
-                    spriteBatch.Draw(Title_SecondMenu_2, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu2Alpha));   //13
-                    spriteBatch.DrawString(testFont, file2WorldName, file2WorldNamePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
-                    spriteBatch.DrawString(testFont, file2Time, file2TimePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
+                    spriteBatch.Draw(Title_SecondMenu_2, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu2Alpha));   //13
+                    spriteBatch.DrawString(testFont, file2WorldName, file2WorldNamePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
+                    spriteBatch.DrawString(testFont, file2Time, file2TimePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
 
-                    spriteBatch.Draw(Title_SecondMenu_3, Vector2.Zero, new Color(255, 255, 255, (byte)this.menu2Alpha));   //14
-                    spriteBatch.DrawString(testFont, file3WorldName, file3WorldNamePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
-                    spriteBatch.DrawString(testFont, file3Time, file3TimePos, new Color(255, 255, 255, (byte)(this.menu2Alpha / 2)));
+                    spriteBatch.Draw(Title_SecondMenu_3, Vector2.Zero, new Color(255, 255, 255, (int)(byte)this.menu2Alpha));   //14
+                    spriteBatch.DrawString(testFont, file3WorldName, file3WorldNamePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
+                    spriteBatch.DrawString(testFont, file3Time, file3TimePos, new Color(255, 255, 255, (int)(byte)(this.menu2Alpha / 2)));
                 }
                 #endregion
             }
@@ -1494,10 +1494,10 @@ namespace XBOX_Platforming_Test
                 // pulses with the logo glow.
                 if (game.splashed == false)
                 {
-                    spriteBatch.Draw(Title_Background, Vector2.Zero, new Color(0, 0, 0, this.splashAlpha));
+                    spriteBatch.Draw(Title_Background, Vector2.Zero, new Color(0, 0, 0, (int)this.splashAlpha));
                     // The splash image is drawn at three quarters of the fading alpha, over a
                     // black layer fading at the full alpha.
-                    spriteBatch.Draw(Title_Splash, Vector2.Zero, new Color(255, 255, 255, (byte)((float)this.splashAlpha * 0.75f)));
+                    spriteBatch.Draw(Title_Splash, Vector2.Zero, new Color(255, 255, 255, (int)(byte)((float)this.splashAlpha * 0.75f)));
                 }
                 else if (this.everythingOK == false)
                 {
@@ -1509,13 +1509,13 @@ namespace XBOX_Platforming_Test
                 }
                 else if (this.pressedStart == false)
                 {
-                    spriteBatch.Draw(Title_PressStart, new Vector2(0, 64), new Color(255, 255, 255, (byte)this.logoGlowAlpha));
+                    spriteBatch.Draw(Title_PressStart, new Vector2(0, 64), new Color(255, 255, 255, (int)(byte)this.logoGlowAlpha));
                 }
             }
 
             // The fade overlay is drawn last so it covers everything, menus and text included. It
             // is invisible once menuFadeInAlpha reaches 0.
-            spriteBatch.Draw(Title_Background, Vector2.Zero, new Color(0, 0, 0, this.menuFadeInAlpha));
+            spriteBatch.Draw(Title_Background, Vector2.Zero, new Color(0, 0, 0, (int)this.menuFadeInAlpha));
 
             spriteBatch.End();
         }

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -27,7 +26,7 @@ namespace XBOX_Platforming_Test.Bosses
             this.height = 64;
 
             // The horizontal speed is 800 px/s in the Niko game type and 1400 otherwise.
-            if (this.game.GameType == XBOX_Platforming_Test.Game1.GameTypes.Niko) SPEED = 800;
+            if (this.game.GameType == GameType.Normal) SPEED = 800;
             else SPEED = 1400;
         }
 
@@ -64,7 +63,7 @@ namespace XBOX_Platforming_Test.Bosses
             else
             {
                 spriteBatch.Draw(sprite, new Rectangle((int)drawPosition.X - 5, (int)DrawPosition.Y - 38,
-                    150 + 10, 150 - 10), new Rectangle(0, 0, 160, 140), new Color(Colour.R, Colour.G, Colour.B, 192),
+                    150 + 10, 150 - 10), new Rectangle(0, 0, 160, 140), new Color(Colour.R, Colour.G, Colour.B, (byte)192),
                     0, Vector2.Zero, SpriteEffects.FlipHorizontally, 0);
             }
         }

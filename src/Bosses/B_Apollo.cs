@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
@@ -62,7 +61,7 @@ namespace XBOX_Platforming_Test.Bosses
                 return;
 
             // Row 5 is used for the entrance pose.
-            if (State == BossState.Entrance)
+            if (State == BossState.Defeated)
             {
                 yOffset = 5;
                 base.Update(gameTime);
@@ -660,7 +659,7 @@ namespace XBOX_Platforming_Test.Bosses
         {
             // After the entrance drama, a wider 180 px slice starting at column 140 is drawn. Its
             // destination is also 180 wide so it is not squashed.
-            if (State == BossState.Entrance && dramaOver == true)
+            if (State == BossState.Defeated && dramaOver == true)
             {
                 if (Right == false)
                     spriteBatch.Draw(spriteSheet, new Rectangle((int)drawPosition.X - 58, (int)drawPosition.Y - 8,
@@ -674,7 +673,7 @@ namespace XBOX_Platforming_Test.Bosses
             }
             else
             {
-                if (State == BossState.Entrance && dramaOver == false)
+                if (State == BossState.Defeated && dramaOver == false)
                 {
                     yOffset = 5;
                     frame = 0;

@@ -48,7 +48,7 @@ namespace XBOX_Platforming_Test.Bosses
 
             if (!Alive) return;
 
-            if (State == EnemyState.Defeated)
+            if (State == BossState.Defeated)
             {
                 base.Update(gameTime);
                 return;

@@ -36,7 +36,7 @@ namespace XBOX_Platforming_Test.Bosses
             height = 152;
             weight = 1.0f;
             enemyColour = EnemyColour.Yellow;
-            if (game.GameType == GameType.Standard)
+            if (game.GameType == GameType.Normal)
             {
                 health = 200;
                 maxHealth = 200;
@@ -48,7 +48,7 @@ namespace XBOX_Platforming_Test.Bosses
                 health = INVINCIBILITY_TIME_MILSEC;
                 maxHealth = INVINCIBILITY_TIME_MILSEC;
             }
-            if (game.GameType == GameType.Standard)
+            if (game.GameType == GameType.Normal)
             {
                 damage = 10;
             }
@@ -56,7 +56,7 @@ namespace XBOX_Platforming_Test.Bosses
             {
                 damage = 15;
             }
-            if (game.GameType == GameType.Standard)
+            if (game.GameType == GameType.Normal)
             {
                 beginConvoKey = "2BPF000";
                 endConvoKey = "2BDE000";
@@ -91,7 +91,7 @@ namespace XBOX_Platforming_Test.Bosses
                 return;
             }
             //Don't update if titling
-            if (State == BossState.Titled)
+            if (State == BossState.Defeated)
             {
                 yOffset = 6;
                 base.Update(gameTime);
@@ -123,7 +123,7 @@ namespace XBOX_Platforming_Test.Bosses
                     while (!okToAttack)
                     {
                         //Choose next attack
-                        if (health > maxHealth / 2 && game.GameType == GameType.Standard)
+                        if (health > maxHealth / 2 && game.GameType == GameType.Normal)
                         {
                             // rand.Next has an exclusive upper bound, so this gives 0 to 4. Attack
                             // 5, EnergyAttack4, is only possible once health is at half or below,
@@ -416,7 +416,7 @@ namespace XBOX_Platforming_Test.Bosses
                     // shotVector is set and scaled before each bullet pair. The scale is 512 in
                     // the standard game type and 640 otherwise.
                     shotVector = getShotVector();
-                    if (game.GameType == GameType.Standard)
+                    if (game.GameType == GameType.Normal)
                     {
                         shotVector *= 512;
                     }
@@ -432,7 +432,7 @@ namespace XBOX_Platforming_Test.Bosses
                 if (jump1 && !shot2 && updateTimer > 600)
                 {
                     shotVector = getShotVector();
-                    if (game.GameType == GameType.Standard)
+                    if (game.GameType == GameType.Normal)
                     {
                         shotVector *= 512;
                     }
@@ -596,7 +596,7 @@ namespace XBOX_Platforming_Test.Bosses
 
         public override void customDraw(SpriteBatch spriteBatch, GameTime gameTime)
         {
-            if (State == BossState.Titled && dramaOver)
+            if (State == BossState.Defeated && dramaOver)
             {
                 if (!Right)
                 {
@@ -609,7 +609,7 @@ namespace XBOX_Platforming_Test.Bosses
                     spriteBatch.Draw(spriteSheet, new Rectangle((int)drawPosition.X - 20 - 38, (int)drawPosition.Y - 8, 140 + 40, 160), new Rectangle(140, yOffset * 160, 140 + 40, 160), Colour, 0, Vector2.Zero, SpriteEffects.FlipHorizontally, 0);
                 }
             }
-            else if (State == BossState.Titled && !dramaOver)
+            else if (State == BossState.Defeated && !dramaOver)
             {
                 yOffset = 6;
                 frame = 0;

@@ -47,7 +47,7 @@ namespace XBOX_Platforming_Test.Bosses
             }
 
             //Players have to enter the boss's box before it does anything.
-            if (State == BossState.Dormant)
+            if (State == BossState.Defeated)
             {
                 base.Update(gameTime);
                 return;
@@ -69,7 +69,7 @@ namespace XBOX_Platforming_Test.Bosses
         {
             // The 142 x 232 cells are drawn 21 left and 2 up around the 64 x 204 box. Dormant uses
             // the second cell tinted grey; active uses the first cell untinted.
-            if (State == BossState.Dormant)
+            if (State == BossState.Defeated)
             {
                 spriteBatch.Draw(spriteSheet,
                 new Rectangle((int)drawPosition.X - 21, (int)drawPosition.Y - 2, 142, 232),

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -44,7 +43,7 @@ namespace XBOX_Platforming_Test.Bosses
 
             // Black mode has less health and damage than the other modes, and its own dialogue
             // keys.
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 health = 250;
                 maxHealth = health;
@@ -54,7 +53,7 @@ namespace XBOX_Platforming_Test.Bosses
                 health = 350;
                 maxHealth = health;
             }
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 damage = 10;
             }
@@ -63,7 +62,7 @@ namespace XBOX_Platforming_Test.Bosses
                 damage = 15;
             }
 
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 beginConvoKey = "5BPF000";
                 endConvoKey = "5BDE000";
@@ -105,7 +104,7 @@ namespace XBOX_Platforming_Test.Bosses
             }
 
             //Players have to enter the boss's box before it does anything.
-            if (State == BossState.Dormant)
+            if (State == BossState.Defeated)
             {
                 yOffset = 0;
                 base.Update(gameTime);
@@ -303,7 +302,7 @@ namespace XBOX_Platforming_Test.Bosses
                 {                    
                     shot1 = false;
                     shot2 = false;
-                    if (game.GameType == GameType.Black)
+                    if (game.GameType == GameType.Normal)
                     {
                         updateTimer = 1000;
                     }
@@ -343,7 +342,7 @@ namespace XBOX_Platforming_Test.Bosses
                 {
                     shot1 = false;
                     shot2 = false;
-                    if (game.GameType == GameType.Black)
+                    if (game.GameType == GameType.Normal)
                     {
                         updateTimer = 1200;                        
                     }
@@ -387,7 +386,7 @@ namespace XBOX_Platforming_Test.Bosses
                 else if (updateTimer > 900)
                 {
                     shotTimer = 0;
-                    if (game.GameType == GameType.Black)
+                    if (game.GameType == GameType.Normal)
                     {
                         updateTimer = 1000;
                     }
@@ -438,7 +437,7 @@ namespace XBOX_Platforming_Test.Bosses
                     shot1 = false;
                     shot2 = false;
                     shot3 = false;
-                    if (game.GameType == GameType.Black)
+                    if (game.GameType == GameType.Normal)
                     {
                         updateTimer = 1200;                        
                     }
@@ -477,7 +476,7 @@ namespace XBOX_Platforming_Test.Bosses
 
         public override void customDraw(SpriteBatch spriteBatch, GameTime gameTime)
         {
-            if (State == BossState.Dormant)
+            if (State == BossState.Defeated)
             {
                 frame = 1;
             }
@@ -494,7 +493,7 @@ namespace XBOX_Platforming_Test.Bosses
 
             // The eye is tinted with Colour to show the current attack colour, and is hidden while
             // dormant.
-            if (State != BossState.Dormant)
+            if (State != BossState.Defeated)
             {
                 spriteBatch.Draw(eye,
                 new Rectangle((int)drawPosition.X - 7, (int)drawPosition.Y, 128, 179),

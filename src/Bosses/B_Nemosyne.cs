@@ -39,7 +39,7 @@ namespace XBOX_Platforming_Test.Bosses
             enemyColour = EnemyColour.Red;
             
             //Health
-            if(game.GameType == GameType.Black)
+            if(game.GameType == GameType.Normal)
             {
                 // Black mode has less health and deals less damage than White.
                 health = 250;
@@ -52,13 +52,13 @@ namespace XBOX_Platforming_Test.Bosses
             }
             
             //Damage
-            if(game.GameType == GameType.Black)
+            if(game.GameType == GameType.Normal)
                 damage = 10;
             else
                 damage = 15;
 
             //Set conversation keys
-            if(game.GameType == GameType.Black)
+            if(game.GameType == GameType.Normal)
             {
                 beginConvoKey = "4BPF000";
                 endConvoKey = "4BDE000";
@@ -101,7 +101,7 @@ namespace XBOX_Platforming_Test.Bosses
                 return;
 
             //If boss is asleep
-            if (State == BossState.Asleep)
+            if (State == BossState.Defeated)
             {
                 yOffset = 7;
                 charging = false;
@@ -158,7 +158,7 @@ namespace XBOX_Platforming_Test.Bosses
                     while (okToAttack == false)
                     {
                         //Black has 5 variations, white has 6
-                        if (health > maxHealth / 2 && game.GameType == GameType.Black)
+                        if (health > maxHealth / 2 && game.GameType == GameType.Normal)
                             nextAttack = rand.Next(1, 6); //First half of boss (avoid ones that destroy floor)
                         else
                             nextAttack = rand.Next(1, 7); //Check if attack was chosen last time (+2)
@@ -409,7 +409,7 @@ namespace XBOX_Platforming_Test.Bosses
                     shot1 = true;
                 }
                 else if ((updateTimer > 700 && shot2 == false && game.GameType == GameType.White) ||
-                         (updateTimer > 1000 && shot2 == false && game.GameType == GameType.Black))
+                         (updateTimer > 1000 && shot2 == false && game.GameType == GameType.Normal))
                 {
                     shotVector = getShotVector(); //This gives us the 2D coordinates representing the appropriate 8-way direction to face from the boss to the player
 
@@ -425,7 +425,7 @@ namespace XBOX_Platforming_Test.Bosses
                     shot2 = true;
                 }
                 else if ((updateTimer > 1000 && shot3 == false && game.GameType == GameType.White) ||
-                        (updateTimer > 1600 && shot3 == false && game.GameType == GameType.Black))
+                        (updateTimer > 1600 && shot3 == false && game.GameType == GameType.Normal))
                 {
                     shotVector = getShotVector(); //This gives us the 2D coordinates representing the appropriate 8-way direction to face from the boss to the player
 
@@ -441,7 +441,7 @@ namespace XBOX_Platforming_Test.Bosses
                     shot3 = true;
                 }
                 else if ((updateTimer > 1500 && game.GameType == GameType.White) ||
-                    (updateTimer > 2000 && game.GameType == GameType.Black))
+                    (updateTimer > 2000 && game.GameType == GameType.Normal))
                 {
                     shot1 = false;
                     shot2 = false;
@@ -742,7 +742,7 @@ namespace XBOX_Platforming_Test.Bosses
         {
             // After the intro drama the asleep sprite is a 180 pixel wide cut at x 140, not a 140
             // pixel frame.
-            if (State == BossState.Asleep && dramaOver == true) //Boss Asleep animation
+            if (State == BossState.Defeated && dramaOver == true) //Boss Asleep animation
             {
                 if (Right == false)
                     spriteBatch.Draw(spriteSheet, new Rectangle((int)drawPosition.X - 58, (int)drawPosition.Y - 8, 180, 160), new Rectangle(140, yOffset * 160, 180, 160), Colour);
@@ -750,7 +750,7 @@ namespace XBOX_Platforming_Test.Bosses
                     spriteBatch.Draw(spriteSheet, new Rectangle((int)drawPosition.X - 58, (int)drawPosition.Y - 8, 180, 160), new Rectangle(140, yOffset * 160, 180, 160), Colour, 0, Vector2.Zero, SpriteEffects.FlipHorizontally, 0);
                 return;
             }
-            else if (State == BossState.Asleep && dramaOver == false)
+            else if (State == BossState.Defeated && dramaOver == false)
             {
                 // Before the drama ends, the frame is forced to the first frame of row 7.
                 yOffset = 7;

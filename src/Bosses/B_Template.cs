@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using XBOX_Platforming_Test.Enemies;
 
@@ -60,7 +59,7 @@ namespace XBOX_Platforming_Test.Bosses
 
                 // The Charge and pre-conversation branches all fall through to the base update for
                 // now. They are kept as the hooks where boss-specific behaviour will go.
-                if (this.State == BossState.Charge)
+                if (this.State == BossState.Defeated)
                 {
                     base.Update(gameTime);
                     return;

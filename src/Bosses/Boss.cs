@@ -313,10 +313,10 @@ namespace XBOX_Platforming_Test.Bosses
                 if (damageTimer > 0)
                 {
                     damageTimer -= gameTime.ElapsedGameTime.Milliseconds;
-                    Colour = new Color(Colour.R, Colour.G, Colour.B, 128);
+                    Colour = new Color(Colour.R, Colour.G, Colour.B, (byte)128);
                 }
                 else
-                    Colour = new Color(Colour.R, Colour.G, Colour.B, 255);
+                    Colour = new Color(Colour.R, Colour.G, Colour.B, (byte)255);
 
                 // Facing changes only outside the band from Position.X to 0.75 of the width to its
                 // right. This stops the sprite flipping every frame while the player stands over
@@ -374,7 +374,7 @@ namespace XBOX_Platforming_Test.Bosses
             // This overrides the colour passed to the constructor, although the tint was already
             // set from that argument in the base constructor.
             this.enemyColour = EnemyColour.Red;
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 this.health = 225;
                 this.maxHealth = 225;
@@ -384,7 +384,7 @@ namespace XBOX_Platforming_Test.Bosses
                 this.health = 310;
                 this.maxHealth = 310;
             }
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 this.damage = 10;
             }
@@ -392,7 +392,7 @@ namespace XBOX_Platforming_Test.Bosses
             {
                 this.damage = 15;
             }
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 beginConvoKey = "3BPF000";
                 endConvoKey = "3BDE000";
@@ -456,7 +456,7 @@ namespace XBOX_Platforming_Test.Bosses
                         // to 2 are drawn. The tracked-player fire pillars (attack 3) join once
                         // health falls to half or below. In White mode all four attacks are always
                         // possible.
-                        if (this.health > this.maxHealth / 2 && game.GameType == GameType.Black)
+                        if (this.health > this.maxHealth / 2 && game.GameType == GameType.Normal)
                         {
                             nextAttack = rand.Next(0, 3);
                         }

@@ -94,7 +94,7 @@ namespace XBOX_Platforming_Test.Bosses
                 // hitbox sits inside it.
                 spriteBatch.Draw(sprite, new Rectangle((int)drawPosition.X - 76, (int)DrawPosition.Y - 53,
                     1224, 184),
-                    new Color(255, 255, 255, laserAlpha));
+                    new Color(255, 255, 255, (int)laserAlpha));
             }
 
             else
@@ -102,7 +102,7 @@ namespace XBOX_Platforming_Test.Bosses
                 spriteBatch.Draw(sprite, new Rectangle((int)drawPosition.X - 52, (int)DrawPosition.Y - 53,
                     1224, 184),
                     new Rectangle(0, 0, 1224, 184),
-                    new Color(255, 255, 255, laserAlpha),
+                    new Color(255, 255, 255, (int)laserAlpha),
                     0f,
                     Vector2.Zero,
                     SpriteEffects.FlipHorizontally,

@@ -82,7 +82,7 @@ namespace XBOX_Platforming_Test.Enemies
                 return;
             }
 
-            if(Type != EnemyType.TYPE1)
+            if(Type != EnemyType.Normal)
             {
                 specialUpdate(gameTime);
             }

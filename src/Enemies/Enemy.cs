@@ -238,7 +238,7 @@ namespace XBOX_Platforming_Test.Enemies
                                 health = 0;
                                 velocity.Y = 0;
                                 weight = defeatedWeight;
-                                colour = new Color(colour.R, colour.G, colour.B, 255);
+                                colour = new Color(colour.R, colour.G, colour.B, (byte)255);
                                 State = EnemyState.Defeated;
                                 game.EnemiesKilled += 1;
                                 Falling = true;
@@ -275,7 +275,7 @@ namespace XBOX_Platforming_Test.Enemies
                                 health = 0;
                                 velocity.Y = 0;
                                 weight = defeatedWeight;
-                                colour = new Color(colour.R, colour.G, colour.B, 255);
+                                colour = new Color(colour.R, colour.G, colour.B, (byte)255);
                                 State = EnemyState.Defeated;
                                 game.EnemiesKilled += 1;
                                 Falling = true;
@@ -303,7 +303,7 @@ namespace XBOX_Platforming_Test.Enemies
                                     health = 0;
                                     velocity.Y = 0;
                                     weight = defeatedWeight;
-                                    colour = new Color(colour.R, colour.G, colour.B, 255);
+                                    colour = new Color(colour.R, colour.G, colour.B, (byte)255);
                                     State = EnemyState.Defeated;
                                     game.EnemiesKilled += 1;
                                     Falling = true;
@@ -325,7 +325,7 @@ namespace XBOX_Platforming_Test.Enemies
                                     health = 0;
                                     velocity.Y = 0;
                                     weight = defeatedWeight;
-                                    colour = new Color(colour.R, colour.G, colour.B, 255);
+                                    colour = new Color(colour.R, colour.G, colour.B, (byte)255);
                                     State = EnemyState.Defeated;
                                     game.EnemiesKilled += 1;
                                     // A defeated Black enemy is set not to fall, unlike the other
@@ -421,7 +421,7 @@ namespace XBOX_Platforming_Test.Enemies
                                 damageOffset = -SHUDDER_AMNT_PIXELS;
                         }
                     }
-                    if (Type != EnemyType.Black && Type != EnemyType.None)
+                    if (Type != EnemyType.Black && Type != EnemyType.Normal)
                     {
                         specialTimer += gameTime.ElapsedGameTime.Milliseconds;
 
@@ -430,7 +430,7 @@ namespace XBOX_Platforming_Test.Enemies
                         if (specialTimer > 83)
                         {
                             specialTimer = 0;
-                            if (Type != EnemyType.None && Type != EnemyType.Black)
+                            if (Type != EnemyType.Normal && Type != EnemyType.Black)
                             {
                                 if (Helper != null) //These are special types, need helpers
                                 {
@@ -510,7 +510,7 @@ namespace XBOX_Platforming_Test.Enemies
 
         public void specialUpdate(GameTime gameTime)
         {
-            if (Type != EnemyType.None && Type != EnemyType.Black)
+            if (Type != EnemyType.Normal && Type != EnemyType.Black)
             {
                 if (Helper != null)
                 {
@@ -559,7 +559,7 @@ namespace XBOX_Platforming_Test.Enemies
                             else
                             {
                                 overlayTriggered = false;
-                                Colour = new Color(Colour.R, Colour.G, Colour.B, 255);
+                                Colour = new Color(Colour.R, Colour.G, Colour.B, (byte)255);
                             }
                             break;
                         #endregion
@@ -710,7 +710,7 @@ namespace XBOX_Platforming_Test.Enemies
                 overlayHW = Math.Max(height, width);
                 overlayHW += 64;
             }
-            if (Type != EnemyType.None && Type != EnemyType.Black)
+            if (Type != EnemyType.Normal && Type != EnemyType.Black)
             {
                 if (Helper != null)
                 {

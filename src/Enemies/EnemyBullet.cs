@@ -92,11 +92,11 @@ namespace XBOX_Platforming_Test.Enemies
             spriteBatch.Draw(sprite, new Rectangle((int)drawPosition.X - 4, (int)DrawPosition.Y - 4, 40, 40), Colour);
             // The three trail copies fade with age: alpha 185, 115 and then 55.
             spriteBatch.Draw(Game1.commonTextures.playerShotFX, new Rectangle((int)lastPos1.X - 4, (int)lastPos1.Y - 8, 48, 48),
-                new Rectangle(0, 0, 32, 32), new Color(Colour.R, Colour.G, Colour.B, 185));
+                new Rectangle(0, 0, 32, 32), new Color(Colour.R, Colour.G, Colour.B, (byte)185));
             spriteBatch.Draw(Game1.commonTextures.playerShotFX, new Rectangle((int)lastPos2.X - 4, (int)lastPos2.Y - 8, 48, 48),
-                new Rectangle(0, 0, 32, 32), new Color(Colour.R, Colour.G, Colour.B, 115));
+                new Rectangle(0, 0, 32, 32), new Color(Colour.R, Colour.G, Colour.B, (byte)115));
             spriteBatch.Draw(Game1.commonTextures.playerShotFX, new Rectangle((int)lastPos3.X - 4, (int)lastPos3.Y - 8, 48, 48),
-                new Rectangle(0, 0, 32, 32), new Color(Colour.R, Colour.G, Colour.B, 55));
+                new Rectangle(0, 0, 32, 32), new Color(Colour.R, Colour.G, Colour.B, (byte)55));
             spriteBatch.Draw(Game1.commonTextures.playerShotFX, new Rectangle((int)drawPosition.X, (int)drawPosition.Y, 32, 32),
                 new Rectangle(0, 0, 32, 32), new Color(0, 0, 0, 160));
         }

@@ -65,7 +65,7 @@ namespace XBOX_Platforming_Test.Enemies
                 return;
             }
 
-            if (State == EnemyState.DEFEATED)
+            if (State == EnemyState.Defeated)
             {
                 defeatedUpdate(gameTime);
 

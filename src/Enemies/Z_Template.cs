@@ -38,7 +38,7 @@ namespace XBOX_Platforming_Test.Enemies
 
             // A killed enemy runs base.Update and then defeatedUpdate, and never reaches
             // specialUpdate.
-            if (State == EnemyState.Killed)
+            if (State == EnemyState.Defeated)
             {
                 base.Update(gameTime);
                 defeatedUpdate(gameTime);
@@ -46,7 +46,7 @@ namespace XBOX_Platforming_Test.Enemies
             }
 
             // Special behaviour runs before base.Update each frame.
-            if (Type != EnemyType.Basic)
+            if (Type != EnemyType.Normal)
                 specialUpdate(gameTime);
 
             base.Update(gameTime);

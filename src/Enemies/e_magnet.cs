@@ -62,7 +62,7 @@ namespace XBOX_Platforming_Test.Enemies {
                 explode();
                 return;
             }
-            if (Type != global::XBOX_Platforming_Test.EnemyType.Generic)
+            if (Type != global::XBOX_Platforming_Test.EnemyType.Normal)
                 specialUpdate(gameTime);
             // The target search is rescanned every 500 ms, not every frame.
             targetTimer += gameTime.ElapsedGameTime.Milliseconds;
@@ -100,7 +100,7 @@ namespace XBOX_Platforming_Test.Enemies {
             // Drawn 32 pixels larger than the hitbox and turned about the middle of the 128 pixel
             // cell.
             spriteBatch.Draw(spriteSheet, new Rectangle((int)drawPosition.X + width / 2 + damageOffset, (int)drawPosition.Y + height / 2, width + 32, height + 32), new Rectangle(frame * 128, 0, 128, 128), Colour, rotationAngle, new Vector2(64, 64), SpriteEffects.None, 0);
-            if(State != EnemyState.Defeated && Type != XBOX_Platforming_Test.EnemyType.Generic && Type != EnemyType.Cloak)
+            if(State != EnemyState.Defeated && Type != XBOX_Platforming_Test.EnemyType.Normal && Type != EnemyType.Cloak)
                 drawFX(spriteBatch, Vector2.Zero);
         }
         void explode() {

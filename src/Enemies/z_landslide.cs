@@ -42,7 +42,7 @@ namespace XBOX_Platforming_Test.Enemies {
                 defeatedUpdate(gameTime);
                 return;
             }
-            if (Type != global::XBOX_Platforming_Test.EnemyType.Generic)
+            if (Type != global::XBOX_Platforming_Test.EnemyType.Normal)
                 specialUpdate(gameTime);
             // Velocity is forced back each frame, so knockback or collisions cannot slow or
             // redirect it.

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -45,7 +44,7 @@ namespace XBOX_Platforming_Test.Levels
         {
             // The overlay texture follows the game type, the same split that later picks the enemy
             // variant.
-            if (game.GameType == GameType.Original)
+            if (game.GameType == GameType.Normal)
             {
                 OVERLAY = game.worldContent.Load<Texture2D>("Menus\\Overlays\\Overlay_dodgeDuck");
             }
@@ -173,7 +172,7 @@ namespace XBOX_Platforming_Test.Levels
 
             #region Enemies
             // Shield Enemies //
-            if (game.GameType == GameType.Original)
+            if (game.GameType == GameType.Normal)
             {
 
                 // Simple Enemies //

@@ -2,11 +2,9 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using XBOX_Platforming_Test.GraphicsClasses;
 using XBOX_Platforming_Test.Enemies;
 
 
@@ -107,7 +105,7 @@ namespace XBOX_Platforming_Test.Levels
             Wall walL1S4_9 = EntityFactory.getInstance().makeWall(new Vector2(1092, 557), 444, 323, deco_L1S4_BuildingR);
             this.roomList.Add(walL1S4_9);
 
-            PassThroughWall L1S4_pushBoy_ptWall3 = EntityFactory.getInstance().makePassThruWall(new Vector2(401, 172), 313, 127, deco_L1S4_SignFG);
+            PassThruWall L1S4_pushBoy_ptWall3 = EntityFactory.getInstance().makePassThruWall(new Vector2(401, 172), 313, 127, deco_L1S4_SignFG);
             this.roomList.Add(L1S4_pushBoy_ptWall3);
             
 
@@ -142,7 +140,7 @@ namespace XBOX_Platforming_Test.Levels
             Enemy enemy1 = EntityFactory.getInstance().makeEnemy_Walker(new Vector2(1358, 417), EnemyColour.Red, EnemyType.Normal, null);
             this.roomList.Add(enemy1);
 
-            if (game.GameType == GameType.Colour)
+            if (game.GameType == GameType.Normal)
             {
                 // Stoppers at x 394 and 854 bracket the Colour-mode walker at 753 on the middle
                 // block (x 407 to 886). White mode adds no stoppers and uses a hopper tied to an

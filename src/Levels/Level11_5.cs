@@ -91,7 +91,7 @@ namespace XBOX_Platforming_Test.Levels
             roomList.Add(EntityFactory.getInstance().makeEnemyStopper(new Vector2(807, 1048)));
             // Neither branch runs for any other GameType, so only Black and White place enemies
             // here.
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Walker(new Vector2(1478, 973), EnemyColour.Red, EnemyType.Normal, null));
             }
@@ -104,7 +104,7 @@ namespace XBOX_Platforming_Test.Levels
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Walker(new Vector2(1478, 973), EnemyColour.Red, EnemyType.Sheild, helper));
             }
 
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 // Black mode's patroller gets its own stoppers at x 860 to hold it in a vertical
                 // column. White mode's flyer needs none.

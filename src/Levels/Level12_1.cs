@@ -94,7 +94,7 @@ namespace XBOX_Platforming_Test.Levels
             roomList.Add(EntityFactory.getInstance().makeSlopedFloor(new Vector2(439, 716), 44, 36, false, d3));
 
             // Build room changer
-            roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(1767, 507), 33, 325, Level12_2.TEXTURE, new Vector2(81, 534), true));
+            roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(1767, 507), 33, 325, "Level12_2", new Vector2(81, 534), true));
 
             // Ends with base.customLoadContent, while the other rooms call base.LoadContent.
             base.customLoadContent();

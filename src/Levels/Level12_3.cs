@@ -2,13 +2,11 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using XBOX_Platforming_Test.Enemies;
 using XBOX_Platforming_Test.fxObjects;
-using XBOX_Platforming_Test.GraphicsClasses;
 
 
 

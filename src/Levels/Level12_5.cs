@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -195,7 +194,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // Only Black and White get enemies. Any other game type leaves this room empty of
             // them.
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 // These bound the Red patroller at x 984 to the stretch from x 660 to 1133.
                 roomList.Add(EntityFactory.getInstance().makeEnemyStopper(new Vector2(1133, 682)));

@@ -50,7 +50,7 @@ namespace XBOX_Platforming_Test.Levels
             Decoration d2 = EntityFactory.getInstance().makeDecoration(TEXTURE2, new Vector2(0, 0), new Color(128, 128, 128), false);
             roomList.Add(d2);
             // bDoor stays null in White mode, and the enemy door below checks for that.
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 bDoor = EntityFactory.getInstance().makeDecoration(game.TextureDictionary.getTexture(TEXTUREDOOR), new Vector2(1169, 397), new Color(128, 128, 128), false);
                 roomList.Add(bDoor);
@@ -80,9 +80,9 @@ namespace XBOX_Platforming_Test.Levels
             roomList.Add(EntityFactory.getInstance().makeWall(new Vector2(68, 397), 44, 233, d1));
 
             // The enemy door sits on the same 1169,397 spot as the bDoor decoration drawn for it.
-            if(game.GameType == GameType.Black && bDoor != null)
-                roomList.Add(EntityFactory.getInstance().makeEnemyDoor(new Vector2(1169, 397), EnemyCapeColour.Purple, bDoor));
-            if (game.GameType == GameType.Black)
+            if(game.GameType == GameType.Normal && bDoor != null)
+                roomList.Add(EntityFactory.getInstance().makeEnemyDoor(new Vector2(1169, 397), 173, bDoor));
+            if (game.GameType == GameType.Normal)
                 roomList.Add(EntityFactory.getInstance().makeBoss_Apollo(new Vector2(1035, 500)));
             else
             {

@@ -106,7 +106,7 @@ namespace XBOX_Platforming_Test.Levels
                 117, 214, false, "Level2I_1", "L2: Pre-Mission", new Vector2(1222, 1415)));
 
             //SFX
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 // Plays only in the Black game type.
                 roomList.Add(EntityFactory.getInstance().makeSFXPlayer(game, "SFX\\Boss\\Apollo Scream",

@@ -44,7 +44,7 @@ namespace XBOX_Platforming_Test.Levels
             if (!lolTest)
             {
                 Game1.Player.resetPlayer();
-                if (game.GameType == Game1.GAME)
+                if (game.GameType == GameType.Normal)
                 {
                     game.fadeIn("GSSC001", true);
                 }
@@ -76,10 +76,10 @@ namespace XBOX_Platforming_Test.Levels
             roomList.Add(telefxTexture);
             // The arrow starts fully transparent (fxAlpha is 0) and doExtraStuff raises its alpha
             // over time.
-            arrow = EntityFactory.getInstance().makeDecoration(ARROW, new Vector2(925f, 1368f), new Color(255,255,255,fxAlpha), false);
+            arrow = EntityFactory.getInstance().makeDecoration(ARROW, new Vector2(925f, 1368f), new Color(255,255,255,(int)fxAlpha), false);
             // The arrow is only shown in GAME mode, yet doExtraStuff updates its colour in both
             // modes because it is still created.
-            if (game.GameType == Game1.GAME)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(arrow);
             }
@@ -126,7 +126,7 @@ namespace XBOX_Platforming_Test.Levels
             // Conversation trigger over the save teleporter; it has no script name.
             roomList.Add(EntityFactory.getInstance().makeConvoTest(new Vector2(1158f, 1403f), 160, 160, null, false));
             // The same trigger area uses a different conversation script for each game type.
-            if (game.GameType == Game1.GAME)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(EntityFactory.getInstance().makeConvoTest(new Vector2(607f, 1500f), 382, 178, "GSIL000", false));
             }

@@ -4,12 +4,10 @@ using System.Xml.Serialization;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using XBOX_Platforming_Test.Levels;
-using WindowsGame1;
 #endregion
 
 namespace XBOX_Platforming_Test.Levels
@@ -64,7 +62,7 @@ namespace XBOX_Platforming_Test.Levels
             Decoration temp7, temp8, temp9, temp6, temp10, temp11;
             // Character placement depends on mode: in NORMAL mode the three stand on separate
             // floors, otherwise they stand together at y 1489 and share one conversation trigger.
-            if (game.GameType == GameType.NORMAL)
+            if (game.GameType == GameType.Normal)
             {
                 temp7 = EntityFactory.getInstance().makeFacingDecoration(Game1.commonTextures.illya, new Vector2(730, 1489), Color.Gray, false);
                 roomList.Add(temp7);
@@ -89,9 +87,9 @@ namespace XBOX_Platforming_Test.Levels
 
             // Created in every mode because doExtraStuff updates it unconditionally; starts with
             // the alpha fxAlpha had at load, which is 0 for a fresh room.
-            arrow = EntityFactory.getInstance().makeDecoration(ARROW, new Vector2(925, 1368), new Color(255, 255, 255, fxAlpha), false);
+            arrow = EntityFactory.getInstance().makeDecoration(ARROW, new Vector2(925, 1368), new Color(255, 255, 255, (int)fxAlpha), false);
             // The hint arrow only shows in NORMAL mode.
-            if (game.GameType == GameType.NORMAL)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(arrow);
             }
@@ -124,7 +122,7 @@ namespace XBOX_Platforming_Test.Levels
             // Conversation trigger with a null conversation id, placed directly below the save
             // station area.
             roomList.Add(EntityFactory.getInstance().makeConvoTest(new Vector2(1158, 1403), 160, 160, null, false));
-            if (game.GameType == GameType.NORMAL)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(EntityFactory.getInstance().makeConvoTest(new Vector2(819, 742), 120, 160, "1ICA000", false));
                 roomList.Add(EntityFactory.getInstance().makeConvoTest(new Vector2(1113, 742), 120, 160, "1IIA000", false));

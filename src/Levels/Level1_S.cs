@@ -66,7 +66,7 @@ namespace XBOX_Platforming_Test.Levels
             // The exit starts far above the room and extends to y 101, which covers every height
             // the player can reach at the right edge. It lands the player in Level11_1 at (70,
             // -64).
-            roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(1248, -1000), 32, 1101, Level11_1.TEXTURE, new Vector2(70, -64), true));
+            roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(1248, -1000), 32, 1101, "Level11_1", new Vector2(70, -64), true));
 
             // Both layers start at y -770, above the 720-tall room, so they stay visible while the
             // camera scrolls upward. They use different final arguments, 3 and 2.

@@ -2,12 +2,10 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using XBOX_Platforming_Test.Enemies;
-using XBOX_Platforming_Test.Helpers;
 #endregion
 
 namespace XBOX_Platforming_Test.Levels
@@ -88,12 +86,12 @@ namespace XBOX_Platforming_Test.Levels
 
             // The arrow is built in every mode, so doExtraStuff can always update it. It is only
             // added to the room, and so only shown, in Black mode.
-            arrow = EntityFactory.getInstance().makeDecoration(ARROW, new Vector2(1093, 4.69f * 64), new Color(255, 255, 255, fxAlpha), false);
-            if (game.GameType == GameType.Black) roomList.Add(arrow);
+            arrow = EntityFactory.getInstance().makeDecoration(ARROW, new Vector2(1093, 4.69f * 64), new Color(255, 255, 255, (int)fxAlpha), false);
+            if (game.GameType == GameType.Normal) roomList.Add(arrow);
 
             // The two door backdrops differ only in texture. Both are placed at x 1300.
             Decoration pd;
-            if (game.GameType == GameType.Black) pd = EntityFactory.getInstance().makeDecoration(TEXTURE11, new Vector2(1300, 0), new Color(128, 128, 128), false);
+            if (game.GameType == GameType.Normal) pd = EntityFactory.getInstance().makeDecoration(TEXTURE11, new Vector2(1300, 0), new Color(128, 128, 128), false);
             else pd = EntityFactory.getInstance().makeDecoration(TEXTURE12, new Vector2(1300, 0), new Color(128, 128, 128), false);
             roomList.Add(pd);
 
@@ -136,7 +134,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // A password door exists only for Black or White. Any other GameType leaves this gap
             // with no door.
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
                 roomList.Add(EntityFactory.getInstance().makeVPasswordDoor(new Vector2(1299, 497), 0.75f * 64, 3.54f * 64, psd, new Color(227, 44, 44), psd, new Color(227, 44, 44), psd2, new Color(255, 246, 0), 252));
             else if (game.GameType == GameType.White) roomList.Add(EntityFactory.getInstance().makeVPasswordDoor(new Vector2(1299, 497), 0.75f * 64, 3.54f * 64, psd, new Color(228, 54, 234), psd, new Color(228, 54, 234), psd2, new Color(255, 174, 0), 252));
 
@@ -148,7 +146,7 @@ namespace XBOX_Platforming_Test.Levels
             // The exit runs from y about 493 to 745, which is the top of the cliff wall at 745.
             roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(1504, 15.406f * 32), 32, 7.875f * 32, "Level21_3", new Vector2(1.5f * 32, 18 * 32), true));
 
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Hopper(new Vector2(818, 518), EnemyColour.Red, EnemyType.Normal));
             }

@@ -97,10 +97,10 @@ namespace XBOX_Platforming_Test.Levels
             roomList.Add(EntityFactory.getInstance().makePassThruWall(new Vector2(753, 364), 215, 34, d3b));
 
             // Build room changer
-            roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(0, 481 + 10), 32, 238, Level21_2.TEXTURE, new Vector2(1446, 591), true));
+            roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(0, 481 + 10), 32, 238, "Level21_2", new Vector2(1446, 591), true));
             // The right door fills y 37 to 304, from the ceiling wall down to the right wall,
             // which starts at 304.
-            roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(1248, 37), 32, 267, Level21_4.TEXTURE, new Vector2(62, 327), true));
+            roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(1248, 37), 32, 267, "Level21_4", new Vector2(62, 327), true));
 
             // Put in the enemies
             roomList.Add(EntityFactory.getInstance().makeEnemy_Floor(new Vector2(978, 699), EnemyColour.Yellow, EnemyType.Normal, null));

@@ -82,7 +82,7 @@ namespace XBOX_Platforming_Test.Levels
             roomList.Add(right);
             // Black mode uses the shared passage backdrop from the dictionary; every other mode
             // uses the lighter variant tinted 200 grey.
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 decoration = EntityFactory.getInstance().makeDecoration(game.TextureDictionary.getTexture(Level21_5.TEXTURE14), new Vector2(1500, 0), new Color(128,128,128), false);
             }
@@ -116,7 +116,7 @@ namespace XBOX_Platforming_Test.Levels
             Decoration topWall;
             Decoration bottomWall;
 
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {      
                 topWall = EntityFactory.getInstance().makeDecoration(game.TextureDictionary.getTexture(TEXTUREPS), new Vector2(1597, 457), new Color(128,128,128), false);
                 bottomWall = EntityFactory.getInstance().makeDecoration(game.TextureDictionary.getTexture(TEXTUREPS), new Vector2(1597, 559), new Color(128,128,128), false);
@@ -179,7 +179,7 @@ namespace XBOX_Platforming_Test.Levels
             roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(1768, 669), 32, 251, "Level21_6", new Vector2(57, 577), true));
 
             //enemies
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Hopper(new Vector2(1063,854), EnemyColour.Blue, EnemyType.Normal, null));
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Hopper(new Vector2(1386,276), EnemyColour.Red, EnemyType.Normal, null));

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using System;
@@ -94,7 +93,7 @@ namespace XBOX_Platforming_Test.Levels
             roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(1769, 0), 32, 778-0, "Level22_11",new Vector2(70,770),true));
 
             //spawn some enemies
-            if (game.GameType == GameType.Just_01_Et1_v1)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Filler(new Vector2(1046, 132), EnemyColour.Red, EnemyType.Normal));
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Filler(new Vector2(1480, 256), EnemyColour.Blue, EnemyType.Normal));

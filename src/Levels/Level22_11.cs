@@ -95,7 +95,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // The Niko game type places a magnet and a hopper. Every other type places a single
             // cloaked jumper, which is handed the helper added just before it.
-            if (game.GameType == XBOX_Platforming_Test.Game1.GameTypes.Niko)
+            if (game.GameType == GameType.Normal)
             {
                 // Add in Magnets.
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Magnet(new Vector2(783, 393), EnemyColour.Red,

@@ -3,11 +3,8 @@ using System;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using XBOX_Platforming_Test.world;
-using XBOX_Platforming_Test.Sequences;
 using XBOX_Platforming_Test;
 namespace XBOX_Platforming_Test.Levels
 {

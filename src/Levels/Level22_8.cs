@@ -2,13 +2,10 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using XBOX_Platforming_Test;
-using XBOX_Platforming_Test.Lighting;
 using XBOX_Platforming_Test.Enemies;
-using XBOX_Platforming_Test.Npcs;
 
 namespace XBOX_Platforming_Test.Levels
 {
@@ -165,12 +162,12 @@ namespace XBOX_Platforming_Test.Levels
             EnemyStopper stopper = EntityFactory.getInstance().makeEnemyStopper(new Vector2(476, 890));
             roomList.Add(stopper);
 
-            Z_EnemyFloorBot floorBot = EntityFactory.getInstance().makeEnemy_Floor(new Vector2(1225, 875), EnemyColour.Red, EnemyType.Normal, null);
+            E_Floor floorBot = EntityFactory.getInstance().makeEnemy_Floor(new Vector2(1225, 875), EnemyColour.Red, EnemyType.Normal, null);
             roomList.Add(floorBot);
 
             if (game.GameType == GameType.White) 
             {
-                Z_EnemyHopper hopBot = EntityFactory.getInstance().makeEnemy_Hopper(new Vector2(1352, 306), EnemyColour.Yellow, EnemyType.Normal, null);
+                E_Hopper hopBot = EntityFactory.getInstance().makeEnemy_Hopper(new Vector2(1352, 306), EnemyColour.Yellow, EnemyType.Normal, null);
                 roomList.Add(hopBot);
             }
             else
@@ -180,7 +177,7 @@ namespace XBOX_Platforming_Test.Levels
                 Z_EnemyHelper helper = EntityFactory.getInstance().makeEnemyHelper();
                 roomList.Add(helper);
 
-                Z_EnemyHopper hopBot = EntityFactory.getInstance().makeEnemy_Hopper(new Vector2(1352, 306), EnemyColour.Blue, EnemyType.Cloak, helper);
+                E_Hopper hopBot = EntityFactory.getInstance().makeEnemy_Hopper(new Vector2(1352, 306), EnemyColour.Blue, EnemyType.Cloak, helper);
                 roomList.Add(hopBot);
             }
             

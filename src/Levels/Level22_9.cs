@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -111,7 +110,7 @@ private Texture2D TEXTURE1, TEXTURE2, TEXTURE3, TEXTURE4, TEXTURE4S;
             // Black swaps the colours of the two enemies at 860,381 and 1470,734 compared with
             // White, and White alone adds two blue enemies inside the tower base. Any other mode
             // gets only the two common enemies.
-            if(game.GameType == GameType.Black)
+            if(game.GameType == GameType.Normal)
             {
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Magnet(new Vector2(860.0f, 381.0f), EnemyColour.Red, EnemyType.Normal, null));
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Magnet(new Vector2(1470.0f, 734.0f), EnemyColour.Yellow, EnemyType.Normal, null));

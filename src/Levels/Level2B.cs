@@ -14,7 +14,7 @@ namespace XBOX_Platforming_Test.Levels
             : base(game)
         {
             LevelName = "L2: Artemis";
-            firstRoom = Level2B_12.TEXTURE;
+            firstRoom = "Level2B_12";
             levelMusic = "Prelude2";
             
         }

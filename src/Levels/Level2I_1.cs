@@ -68,12 +68,12 @@ namespace XBOX_Platforming_Test.Levels
             arrow = EntityFactory.getInstance().makeDecoration(
                 ARROW, new Vector2(98, 1660),
                 new Color(255, 255, 255, 0), false);
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(arrow);
             }
 
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 Decoration dec3 = EntityFactory.getInstance().makeFacingDecoration(
                 Game1.commonTextures.ian,
@@ -157,7 +157,7 @@ namespace XBOX_Platforming_Test.Levels
                 new Vector2(1151, 1574),
                 161, 95, fg0));
 
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(EntityFactory.getInstance().makeConvoTest(
                     new Vector2(1021, 1106), 35, 563,

@@ -2,13 +2,10 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using XBOX_Platforming_Test;
-using XBOX_Platforming_Test.Lighting;
 using XBOX_Platforming_Test.Enemies;
-using XBOX_Platforming_Test.Npcs;
 
 namespace XBOX_Platforming_Test.Levels
 {

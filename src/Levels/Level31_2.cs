@@ -107,7 +107,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // Casual games get a blue filler enemy; every other game type gets a black flyer at
             // the same spot.
-            if (game.GameType == XBOX_Platforming_Test.GameType.Casual)
+            if (game.GameType == XBOX_Platforming_Test.GameType.Normal)
             {
 
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Filler(new Vector2(1134, 57),

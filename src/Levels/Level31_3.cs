@@ -2,12 +2,10 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using XBOX_Platforming_Test.Enemies;
-using XBOX_Platforming_Test.Helpers;
 #endregion
 
 namespace XBOX_Platforming_Test.Levels
@@ -63,7 +61,7 @@ namespace XBOX_Platforming_Test.Levels
             // Only the tint of the beam power source differs between modes. Its position, about
             // (887, 523), stays the same.
             Decoration beampower;
-            if (game.GameType == GameType.Black) beampower = EntityFactory.getInstance().makeDecoration(game.TextureDictionary.getTexture(TEXTUREPB), new Vector2(27.71f * 32, 16.34f * 32), new Color(227, 44, 44), false);
+            if (game.GameType == GameType.Normal) beampower = EntityFactory.getInstance().makeDecoration(game.TextureDictionary.getTexture(TEXTUREPB), new Vector2(27.71f * 32, 16.34f * 32), new Color(227, 44, 44), false);
             else beampower = EntityFactory.getInstance().makeDecoration(game.TextureDictionary.getTexture(TEXTUREPB), new Vector2(27.71f * 32, 16.34f * 32), new Color(227, 153, 33), false);
             roomList.Add(beampower);
 
@@ -93,7 +91,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // The two modes put a different hopper in different places. Only the non-Black mode
             // gets the EnemyType.Black one.
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Hopper(new Vector2(24.13f * 32, 16.56f * 32), EnemyColour.Blue, EnemyType.Normal));
             }

@@ -65,15 +65,15 @@ namespace XBOX_Platforming_Test.Levels
 
             // The left door covers y 271 to 741, the gap between the top rock wall and the floor
             // wall. It leads to room 3 and places the player at (1460, 444) there.
-            roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(0, 271), 32, 470, Level31_3.TEXTURE, new Vector2(1460, 444), true));
+            roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(0, 271), 32, 470, "Level31_3", new Vector2(1460, 444), true));
             // This door starts at y -600 and is 921 tall, so it ends at 321, where the right wall
             // begins. Starting above the room means a player who jumps off the top still triggers
             // it.
-            roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(1505, -600), 32, 921, Level31_5.TEXTURE, new Vector2(60, 276), true));
+            roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(1505, -600), 32, 921, "Level31_5", new Vector2(60, 276), true));
 
             // Black mode puts a melee enemy and a hopper in the room. Every other mode puts a
             // single jumper at the melee enemy's spot.
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Melee(new Vector2(1008, 393), EnemyColour.Red, EnemyType.Normal, null));
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Hopper(new Vector2(1299, 256), EnemyColour.Red, EnemyType.Normal, null));

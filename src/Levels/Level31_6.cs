@@ -68,7 +68,7 @@ namespace XBOX_Platforming_Test.Levels
             // In Colour mode the beam holster sits at the bottom left, otherwise at the lower
             // right. Its wall below must use the same branch so that collision matches the art.
             Decoration c2;
-            if (game.GameType == GameType.Colour)
+            if (game.GameType == GameType.Normal)
             {
                 c2 = EntityFactory.getInstance().makeDecoration(game.TextureDictionary.getTexture(TEXTUREPB), new Vector2(279, 1670), new Color(128, 128, 128), false);
             }
@@ -94,7 +94,7 @@ namespace XBOX_Platforming_Test.Levels
 
             //Make Walls
             roomList.Add(EntityFactory.getInstance().makeWall(new Vector2(1002, 516), 67, 113, emitter));
-            if (game.GameType == GameType.Colour)
+            if (game.GameType == GameType.Normal)
             {
                 // The wall is offset 2 px right and down from the art at (279, 1670); in the other
                 // mode it is not offset.
@@ -133,7 +133,7 @@ namespace XBOX_Platforming_Test.Levels
             this.roomList.Add(EntityFactory.getInstance().makeRoomChanger(new Vector2(2208, -500), 32, 988, "L3: Black", "Level32_7", new Vector2(137, 469), false));
 
 
-            if (game.GameType == GameType.Colour)
+            if (game.GameType == GameType.Normal)
             {
                 // The hopper keeps its position in both modes, but the filler changes from Blue to
                 // Yellow while staying Normal.

@@ -1,9 +1,6 @@
 using Microsoft.Xna.Framework;
 using XBOX_Platforming_Test.Levels;
-using XBOX_Platforming_Test.Backgrounds;
 
-using XBOX_Platforming_Test.Fighting.Boss;
-using XBOX_Platforming_Test.Wins;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace XBOX_Platforming_Test.Levels

@@ -2,13 +2,10 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using XBOX_Platforming_Test;
-using XBOX_Platforming_Test.Lighting;
 using XBOX_Platforming_Test.Enemies;
-using XBOX_Platforming_Test.Npcs;
 
 namespace XBOX_Platforming_Test.Levels
 {
@@ -112,7 +109,7 @@ namespace XBOX_Platforming_Test.Levels
             Wall rocky7 = EntityFactory.getInstance().makeWall(new Vector2(930, 125 + 1043), 419, 181, backRock3);
             roomList.Add(rocky7);
 
-            FX_landSlide fx1 = EntityFactory.getInstance().makeFX_landSlide(game);
+            fxObjects.landSlideFX fx1 = EntityFactory.getInstance().makeFX_landSlide(game);
             roomList.Add(fx1);
 
             // The enemy and the stopper that limits its patrol exist only in White mode.
@@ -121,7 +118,7 @@ namespace XBOX_Platforming_Test.Levels
                 EnemyStopper stopper = EntityFactory.getInstance().makeEnemyStopper(new Vector2(977, 678));
                 roomList.Add(stopper);
 
-                Z_EnemyWalker walkBot = EntityFactory.getInstance().makeEnemy_Walker(new Vector2(861, 601), EnemyColour.Red, EnemyType.Normal, null);
+                E_Walker walkBot = EntityFactory.getInstance().makeEnemy_Walker(new Vector2(861, 601), EnemyColour.Red, EnemyType.Normal, null);
                 roomList.Add(walkBot);
             }
 
@@ -132,11 +129,11 @@ namespace XBOX_Platforming_Test.Levels
 
             // Five landslides 320 apart, from 0 to 1280, span the room width and start 1280 above
             // the top so they fall in from off screen.
-            LandSlide slide0 = EntityFactory.getInstance().makeLandSlide(new Vector2(00, 00 - 1280));
-            LandSlide slide1 = EntityFactory.getInstance().makeLandSlide(new Vector2(320, 00 - 1280));
-            LandSlide slide2 = EntityFactory.getInstance().makeLandSlide(new Vector2(640, 00 - 1280));
-            LandSlide slide3 = EntityFactory.getInstance().makeLandSlide(new Vector2(960, 00 - 1280));
-            LandSlide slide4 = EntityFactory.getInstance().makeLandSlide(new Vector2(1280, 00 - 1280));
+            Z_Landslide slide0 = EntityFactory.getInstance().makeLandSlide(new Vector2(00, 00 - 1280));
+            Z_Landslide slide1 = EntityFactory.getInstance().makeLandSlide(new Vector2(320, 00 - 1280));
+            Z_Landslide slide2 = EntityFactory.getInstance().makeLandSlide(new Vector2(640, 00 - 1280));
+            Z_Landslide slide3 = EntityFactory.getInstance().makeLandSlide(new Vector2(960, 00 - 1280));
+            Z_Landslide slide4 = EntityFactory.getInstance().makeLandSlide(new Vector2(1280, 00 - 1280));
             roomList.Add(slide0); roomList.Add(slide1); roomList.Add(slide2); roomList.Add(slide3); roomList.Add(slide4);
 
 

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -79,7 +78,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // Only the tint of the three power blocks changes with play mode; their positions, and
             // so their walls, stay the same in every mode.
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 tempObject6 = EntityFactory.getInstance().makeDecoration(game.TextureDictionary.getTexture(TEXTUREPB), new Vector2(210.0f, 516.0f), new Color(227, 44, 44), false);
                 tempObject7 = EntityFactory.getInstance().makeDecoration(game.TextureDictionary.getTexture(TEXTUREPB), new Vector2(1203.0f, 1064.0f), new Color(255, 246, 0), false);

@@ -1,12 +1,5 @@
 using Microsoft.Xna.Framework;
 using XBOX_Platforming_Test.Levels;
-using XBOX_Platforming_Test.Fighting.Boss;
-using XBOX_Platforming_Test.Fighting.EnemyFamily;
-using XBOX_Platforming_Test.RoomChanging;
-using XBOX_Platforming_Test.Fighting.Hazards;
-using XBOX_Platforming_Test.UI;
-using XBOX_Platforming_Test.Backgrounds;
-using XBOX_Platforming_Test.Wins;
 using Microsoft.Xna.Framework.Graphics;
 
 

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -64,7 +63,7 @@ namespace XBOX_Platforming_Test.Levels
             Decoration cal;
             // Story mode shows the three characters plus the hurt Apollo sprite. Other modes place
             // the three characters at slightly different x positions and leave Apollo out.
-            if (game.GameType == Game1.GameStyle.STORY)
+            if (game.GameType == GameType.Normal)
             {
                 texture1 = EntityFactory.getInstance().makeFacingDecoration(Game1.commonTextures.ian, new Vector2(596, 1489), new Color(128, 128, 128), false);
                 roomList.Add(texture1);
@@ -114,7 +113,7 @@ namespace XBOX_Platforming_Test.Levels
             roomList.Add(EntityFactory.getInstance().makeWall(new Vector2(1151, 1574),161,95,bg3));
             // The dialogue trigger boxes are identical in both modes. Only the conversation IDs
             // and nothing else change with the game type.
-            if (game.GameType == Game1.GameStyle.STORY)
+            if (game.GameType == GameType.Normal)
             {
                 // This is a tall thin trigger (35 by 563). Its final bool is true, while the wider
                 // trigger below passes false.

@@ -15,7 +15,7 @@ namespace XBOX_Platforming_Test.Levels
             : base(game)
         {
             LevelName = "L4: Shipping Yard";
-            firstRoom = Level41_1.TEXTURE;
+            firstRoom = "Level41_1";
             levelMusic = "Docks";
         }
 

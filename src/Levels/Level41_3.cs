@@ -2,12 +2,10 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using XBOX_Platforming_Test.Enemies;
-using XBOX_Platforming_Test.Helpers;
 #endregion
 
 namespace XBOX_Platforming_Test.Levels
@@ -80,7 +78,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // Both modes place their enemy at the same point, (1206, 481). Only the enemy kind and
             // colour depend on GameType.
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(EntityFactory.getInstance().makeEnemy_Hopper(new Vector2(1206, 481), EnemyColour.Black, EnemyType.Black));
             }

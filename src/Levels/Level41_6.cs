@@ -68,7 +68,7 @@ namespace XBOX_Platforming_Test.Levels
 
             
             //Make Enemies
-            if (game.GameType == GameType.Colour)
+            if (game.GameType == GameType.Normal)
             {
                 this.roomList.Add(EntityFactory.getInstance().makeEnemy_Jumper(new Vector2(881, 446), EnemyColour.Yellow, EnemyType.Normal,null));
 

@@ -95,7 +95,7 @@ namespace XBOX_Platforming_Test.Levels
             // on.
             roomList.Add(EntityFactory.getInstance().makeEnemy_Patroller(new Vector2(1589, 936 + 42 + 2), EnemyColour.Black, false));
 
-            if (game.GameType == GameMode.PLATFORMING)
+            if (game.GameType == GameType.Normal)
             {
                 roomList.Add(EntityFactory.getInstance().makeEnemyStopper(new Vector2(0 + 571 + 9, 0 + 452 - 64)));
                 roomList.Add(EntityFactory.getInstance().makeEnemyStopper(new Vector2(0 + 571 + 852 + 1, 0 + 452 - 64)));

@@ -1,21 +1,11 @@
 using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
-using XBOX_Platforming_Test.Sequences;
-using XBOX_Platforming_Test.Enums;
-using XBOX_Platforming_Test.Backgrounds;
-using XBOX_Platforming_Test.Backgrounds.Parralax;
-using XBOX_Platforming_Test.Interfaces;
-using XBOX_Platforming_Test.Sprites;
-using XBOX_Platforming_Test.HUD;
 
-using XmlCG;
 using Microsoft.Xna.Framework.Audio;
-using XBOX_Platforming_Test.Escapades.Content.Characters.YourBrigade;
 using XBOX_Platforming_Test.Enemies;
 
 namespace XBOX_Platforming_Test.Levels
@@ -66,7 +56,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // Unlike Level5I_1, the portraits are declared inside each branch, and both branches
             // add the red-tinted hurt portrait.
-            if (game.GameType == XnaGameType.SPGame)
+            if (game.GameType == GameType.Normal)
             {
             Decoration portraitIANTex = EntityFactory.getInstance().makeFacingDecoration(
                   Game1.commonTextures.ian, new Vector2(596, 1489), new Color(128, 128, 128), false);
@@ -133,7 +123,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // Outside single player there is a third trigger at (228, 526), the same area as the
             // upper portraits, with key 4WQZ000.
-            if (game.GameType == XnaGameType.SPGame)
+            if (game.GameType == GameType.Normal)
             {
 
                 roomList.Add(EntityFactory.getInstance().makeConvoTest(new Vector2(1021, 1106), 35, 563, "4ISC000",true));

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -57,7 +56,7 @@ namespace XBOX_Platforming_Test.Levels
         {
             // The blue overlay is only set in story mode. Other modes leave game.Overlay as it
             // was.
-            if (game.GameType == Game1.GameStyle.STORY)
+            if (game.GameType == GameType.Normal)
                 game.Overlay = game.TextureDictionary.getTexture(TEXTUREO);
 
             // The wall art decorations are built first and kept in locals, because the collision

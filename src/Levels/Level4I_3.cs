@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
@@ -52,7 +51,7 @@ namespace XBOX_Platforming_Test.Levels
             roomList.Add(teleFX);
             // Both branches place the same figures at the same spots; only the order they are
             // added to roomList differs between sides.
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 Decoration cal = EntityFactory.getInstance().makeFacingDecoration(Game1.commonTextures.illya, new Vector2(730, 1489), new Color(128, 128, 128), false);
                 roomList.Add(cal);
@@ -105,7 +104,7 @@ namespace XBOX_Platforming_Test.Levels
                 "Level41_1","L4: Shipping Yard", new Vector2(131, 373)));
             
             // Convo Triggers
-            if (game.GameType == GameType.Black)
+            if (game.GameType == GameType.Normal)
             {
                 // The first two triggers share one conversation ID and pass true, and they cover
                 // two touching areas; the rest each open their own conversation and pass false.

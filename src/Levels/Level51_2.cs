@@ -34,7 +34,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // The overlay is set only in Normal mode, so in other modes whatever overlay a
             // previous room set stays in place.
-            if (game.GameType == Game1.VersionType.Normal)
+            if (game.GameType == GameType.Normal)
             {
                 game.Overlay = OVERLAY;
             }
@@ -65,7 +65,7 @@ namespace XBOX_Platforming_Test.Levels
             roomList.Add(EntityFactory.getInstance().makeFX_l5ParticleEmitter(game, new Vector2(1200, 550), 330, 80, new Vector2(0,64), crateL));
 
             //SPECIAL Enemies - only on normal mode!
-            if (game.GameType == Game1.VersionType.Normal)
+            if (game.GameType == GameType.Normal)
             {
                 // enemy helper
                 XBOX_Platforming_Test.Enemies.Z_EnemyHelper helperA = EntityFactory.getInstance().makeEnemyHelper();

@@ -68,7 +68,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // Stoppers are only needed for walkers in platforming mode; survival mode places melee
             // enemies at the same points instead.
-            if (game.GameType == GameMode.PLATFORMING)
+            if (game.GameType == GameType.Normal)
             {
                 //Create the enemy stoppers
                 roomList.Add(EntityFactory.getInstance().makeEnemyStopper(new Vector2(0 + 448, 0 + 469 + 32)));

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
-using XBOX_Platforming_Test.Emitters;
 
 namespace XBOX_Platforming_Test.Levels
 {

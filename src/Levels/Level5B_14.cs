@@ -3,7 +3,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -63,7 +62,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // In normal mode, saving here ends the game at Level_End_N_1. In any other mode it
             // continues to Level6I_1. Both use the same spawn point.
-            if (game.GameType == Game1.MODE_NORMAL)
+            if (game.GameType == GameType.Normal)
             {
                 Entity saveRoom1 = EntityFactory.getInstance().makeSaveStation(new Vector2(684, 342), 117, 209, false, "Level_End_N_1", "GAME COMPLETE - Normal Mode", new Vector2(1222, 1415));
                 roomList.Add(saveRoom1);

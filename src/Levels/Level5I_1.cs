@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -61,7 +60,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // Single player places three portraits 134 px apart plus a red-tinted hurt portrait up
             // high; otherwise four portraits 70 to 90 px apart.
-            if (game.GameType == XnaGameType.SPGame)
+            if (game.GameType == GameType.Normal)
             {
                 portraitIANTex = EntityFactory.getInstance().makeFacingDecoration(
                   Game1.commonTextures.ian, new Vector2(596, 1489), new Color(128, 128, 128), false);
@@ -131,7 +130,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // The two branches give the same trigger areas and differ only in the conversation
             // key, 5I in single player and 5W otherwise.
-            if (game.GameType == XnaGameType.SPGame)
+            if (game.GameType == GameType.Normal)
             {
 
                 // A thin 35 px wide, 563 px tall trigger, the only one that passes true.

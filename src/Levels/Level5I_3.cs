@@ -2,7 +2,6 @@ using System;
 using XBOX_Platforming_Test;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using XBOX_Platforming_Test.DialogConvo;
 
 namespace XBOX_Platforming_Test.Levels
 {
@@ -47,7 +46,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // In NORMAL mode Apollo lies hurt and tinted red. In the other mode he stands next to
             // Illya, 90 pixels to the right.
-            if(game.GameType == DialogueGameType.NORMAL)
+            if(game.GameType == GameType.Normal)
             {
                 // The position sums to (730, 1489), which the else branch uses as well.
                 Decoration illya = EntityFactory.getInstance().makeFacingDecoration(Game1.commonTextures.illya, new Vector2(499 + 124 + 107, 1327 + 39 + 123), new Color(128, 128, 128), false);
@@ -109,7 +108,7 @@ namespace XBOX_Platforming_Test.Levels
                 160, 360, false, "Level51_1", "L5: Glitched Area", new Vector2(260, 283)));
 
 
-            if(game.GameType == DialogueGameType.NORMAL)
+            if(game.GameType == GameType.Normal)
             {
 
                 // The convo IDs only change their letter prefix between modes (5I and 5W). The two

@@ -3,7 +3,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -40,7 +39,7 @@ namespace XBOX_Platforming_Test.Levels
 
             // The emitter is added before the background, so it is earlier in roomList than the
             // scenery.
-            Decoration chimneyThing = EntityFactory.getInstance().makeFX_l6ParticleEmitter(game, new Vector2(347, 407), 89, 240, new Vector2(1200, 0));
+            Entity chimneyThing = EntityFactory.getInstance().makeFX_l6ParticleEmitter(game, new Vector2(347, 407), 89, 240, new Vector2(1200, 0));
             roomList.Add(chimneyThing);
 
             Decoration bg = EntityFactory.getInstance().makeDecoration(TEXTURE1, new Vector2(0, 0), new Color(128, 128, 128), false);

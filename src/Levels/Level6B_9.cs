@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -133,7 +132,7 @@ namespace XBOX_Platforming_Test.Levels
         {
             if (boss != null)
             {
-                if (boss.State != B_Blackv2State.Dead)
+                if (boss.State != BossState.Defeated)
                 {
                     if (game.Boss == null)
                     {

@@ -91,10 +91,10 @@ namespace XBOX_Platforming_Test.Levels
 
             
             // Character Conversations
-            ConversationTest ctCHEST = EntityFactory.getInstance().makeConvoTest(new Vector2(1021, 1106), 35, 563, "6WSC000", true);
+            ConvoTest ctCHEST = EntityFactory.getInstance().makeConvoTest(new Vector2(1021, 1106), 35, 563, "6WSC000", true);
             roomList.Add(ctCHEST);
 
-            ConversationTest ctTABLE = EntityFactory.getInstance().makeConvoTest(new Vector2(607, 1491), 382, 178, "6WGR000", false);
+            ConvoTest ctTABLE = EntityFactory.getInstance().makeConvoTest(new Vector2(607, 1491), 382, 178, "6WGR000", false);
             roomList.Add(ctTABLE);
 
             // The Slopes

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
-using XBOX_Platforming_Test.Emitters;
 
 namespace XBOX_Platforming_Test.Levels
 {
@@ -51,7 +50,7 @@ namespace XBOX_Platforming_Test.Levels
             // difficulty falls to the default case.
             switch (game.GameType)
             {
-                case Game1.GameDifficulty.Normal:
+                case GameType.Normal:
                     {
                         // Illya, Cal and Ian share the same positions in both branches. Only the
                         // fourth figure differs.

@@ -49,7 +49,7 @@ namespace XBOX_Platforming_Test.Levels
             BlockingVolume bvWall = EntityFactory.getInstance().makeBlockingVolume(new Vector2(0, 0), 32, 720);
             roomList.Add(bvWall);
 
-            ConversationTest tsTest3 = EntityFactory.getInstance().makeConvoTest(new Vector2(500, 400), 96, 160, "I1IL001", false);
+            ConvoTest tsTest3 = EntityFactory.getInstance().makeConvoTest(new Vector2(500, 400), 96, 160, "I1IL001", false);
             roomList.Add(tsTest3);
 
             // Placed at x = 1280, just past the right edge of the 1280-wide room, so it fires as
@@ -57,7 +57,7 @@ namespace XBOX_Platforming_Test.Levels
             RoomChanger rcTEST = EntityFactory.getInstance().makeRoomChanger(new Vector2(1280, 352), 64, 256, "LevelT_2", new Vector2(32, 400), true);
             roomList.Add(rcTEST);
 
-            Enemy_CannonR enemyHORIZ = EntityFactory.getInstance().makeEnemy_CannonR(new Vector2(320, 160), EnemyColour.Yellow, EnemyType.Normal);
+            Enemies.E_CannonR enemyHORIZ = EntityFactory.getInstance().makeEnemy_CannonR(new Vector2(320, 160), EnemyColour.Yellow, EnemyType.Normal);
             roomList.Add(enemyHORIZ);
 
 

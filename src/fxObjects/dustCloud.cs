@@ -54,7 +54,7 @@ namespace XBOX_Platforming_Test.fxObjects
         {
             // Drawn at half alpha (128) by default; dustAlpha can be changed per instance.
             spriteBatch.Draw(spriteSheet, drawPosition, new Rectangle(frame * width, 0, width, height),
-           new Color(255, 255, 255, dustAlpha));
+           new Color(255, 255, 255, (int)dustAlpha));
         }
     }
 }

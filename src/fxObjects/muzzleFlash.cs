@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
@@ -48,7 +47,7 @@ namespace XBOX_Platforming_Test.fxObjects
 
             // Aiming level: 40 by 80 region taken at x 40 of the sheet; the offset depends on
             // facing and on whether the player is moving at all.
-            if (player.yDir == YDir.None)
+            if (player.yDir == YDir.Center)
             {
                 BoundingBox.Width = 40;
                 BoundingBox.Height = 80;
