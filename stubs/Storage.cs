@@ -15,6 +15,13 @@ namespace Microsoft.Xna.Framework.Storage
 
         private readonly string root;
 
+        // The folder is made once, as a device that is plugged in; a folder removed later is a
+        // pulled device.
+        static StorageDevice()
+        {
+            try { Directory.CreateDirectory(Folder); } catch (Exception) { }
+        }
+
         private StorageDevice(string root)
         {
             this.root = root;
@@ -52,7 +59,6 @@ namespace Microsoft.Xna.Framework.Storage
         {
             try
             {
-                Directory.CreateDirectory(folder);
                 string probe = System.IO.Path.Combine(folder, ".probe");
                 File.WriteAllText(probe, "");
                 File.Delete(probe);
