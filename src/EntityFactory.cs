@@ -69,12 +69,15 @@ namespace XBOX_Platforming_Test
         /// </summary>
         public static void populateList(World world)
         {
-            foreach (Entity e in activeEntities)
+            for (int i = game.Components.Count - 1; i >= 0; i--)
             {
-                if (e != Game1.Player)
-                    game.Components.Remove(e);
+                if (game.Components[i] is Entity && game.Components[i] != Game1.Player)
+                    game.Components.RemoveAt(i);
             }
 
+            // A room changer swaps rooms inside the old room's update loop; without the player,
+            // that loop no longer pushes the moved player out of the old room's walls.
+            activeEntities.Remove(Game1.Player);
             activeEntities = world.roomList;
             if (!activeEntities.Contains(Game1.Player))
                 activeEntities.Add(Game1.Player);
@@ -87,18 +90,16 @@ namespace XBOX_Platforming_Test
         }
 
         /// <summary>
-        /// Drops dead entities from the active set (and from the game components), then returns
-        /// the set itself. Entities made later are appended to this same list.
+        /// Drops dead entities from the active set, then returns the set itself. They stay game
+        /// components until the room changes, so a trigger that dies on contact still updates.
+        /// Entities made later are appended to this same list.
         /// </summary>
         public static List<Entity> getActiveEntities()
         {
             for (int i = activeEntities.Count - 1; i >= 0; i--)
             {
                 if (!activeEntities[i].Alive)
-                {
-                    game.Components.Remove(activeEntities[i]);
                     activeEntities.RemoveAt(i);
-                }
             }
             return activeEntities;
         }
