@@ -942,7 +942,8 @@ namespace XBOX_Platforming_Test
 				}
 			}
 
-			musicCategory.SetVolume(musicVolume * 0.1f);
+			// The music plays through the audio engine's own banks, so its Music category is set.
+			MIRIZOAudioEngine.GetInstance().SetMusicVolume(musicVolume * 0.1f);
 
 			#region Calibrating Screen, used for mobile devices at high resolutions
 			if(!calibrated)
