@@ -353,6 +353,7 @@ namespace XBOX_Platforming_Test
         {
             SlopedFloor floor = place(new SlopedFloor(game), position, width, height);
             floor.Positive = positive;
+            floor.slopeRatio = height / width;
             floor.decoration = decoration;
             return floor;
         }

@@ -17,7 +17,7 @@ namespace XBOX_Platforming_Test.Tests
         /// <summary>
         /// The keys MonoGame holds down; stubs/GamePad.cs reads the pad from them.
         /// </summary>
-        private static readonly List<Keys> keys = (List<Keys>)typeof(Keyboard).GetField("_keys", Hidden).GetValue(null);
+        internal static readonly List<Keys> keys = (List<Keys>)typeof(Keyboard).GetField("_keys", Hidden).GetValue(null);
 
         private readonly GameHost host;
 
