@@ -47,9 +47,12 @@ namespace XBOX_Platforming_Test.Tests
                 Assert.InRange(p.Position.Y + p.height, 1340, 1350);
             });
 
+            Wall wall = host.Do(g => EntityFactory.getActiveEntities().OfType<Wall>().Single(w => w.Position.X == 382));
+            int redBefore = ColourEngine.getRed(wall.decoration.targetColour);
             Vector2 start = host.Do(g =>
             {
-                PlayerBullet b = EntityFactory.getInstance().makeBullet(new Vector2(300, 1250), new Vector2(1200, 0));
+                Game1.Player.playerColour = PlayerColour.Red;
+                PlayerBullet b = EntityFactory.getInstance().makeBullet(new Vector2(150, 500), new Vector2(1200, 0));
                 return b.Position;
             });
             host.Frames(3);
@@ -58,6 +61,11 @@ namespace XBOX_Platforming_Test.Tests
                 PlayerBullet b = EntityFactory.getActiveEntities().OfType<PlayerBullet>().Single();
                 Assert.True(b.Position.X > start.X);
             });
+
+            // The red shot reaches the wall at x 382 and puts red into its decoration.
+            host.Frames(30);
+            Assert.Empty(host.Do(g => EntityFactory.getActiveEntities().OfType<PlayerBullet>().ToList()));
+            Assert.Equal(redBefore + 16, ColourEngine.getRed(wall.decoration.targetColour));
         }
     }
 }
