@@ -88,9 +88,9 @@ namespace XBOX_Platforming_Test
                     Alive = false;
                 }
 
-                // The box and sheet cell follow where the player aims: ahead or down use a tall 40
-                // by 80 cell, up uses a wide 80 by 40 cell.
-                if (player.yDir == YDir.Center)
+                // The box and sheet cell follow where the player aims: up or down use a tall 40
+                // by 80 cell, ahead uses a wide 80 by 40 cell.
+                if (player.yDir == YDir.Up)
                 {
                     this.BoundingBox.Width = 40;
                     this.BoundingBox.Height = 80;

@@ -71,8 +71,8 @@ namespace XBOX_Platforming_Test
             {
                 Velocity = storedVelocity;
             }
-            //no yDir
-            else if (player.yDir == YDir.Center)
+            //Up shot
+            else if (player.yDir == YDir.Up)
             {
                 Position = new Vector2(player.Position.X + player.adjVector.X - 20, player.Position.Y + player.adjVector.Y - 56);
             }

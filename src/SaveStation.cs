@@ -43,10 +43,10 @@ namespace XBOX_Platforming_Test
                 {
                     Player player = (Player)other;
 
-                    // The player must be pressing neither up nor down, must have readyToInteract
-                    // set, and must have zero vertical velocity. The zero velocity means they are
-                    // not jumping or falling.
-                    if (player.yDir == YDir.Center)
+                    // The player must be pushing up, must have readyToInteract set (it is re-armed
+                    // once up is let go), and must have zero vertical velocity. The zero velocity
+                    // means they are not jumping or falling.
+                    if (player.yDir == YDir.Up)
                     {
                         if (player.readyToInteract == true)
                         {

@@ -45,9 +45,9 @@ namespace XBOX_Platforming_Test.fxObjects
 
             timer += gameTime.ElapsedGameTime.Milliseconds;
 
-            // Aiming level: 40 by 80 region taken at x 40 of the sheet; the offset depends on
+            // Aiming up: 40 by 80 region taken at x 40 of the sheet; the offset depends on
             // facing and on whether the player is moving at all.
-            if (player.yDir == YDir.Center)
+            if (player.yDir == YDir.Up)
             {
                 BoundingBox.Width = 40;
                 BoundingBox.Height = 80;
