@@ -103,10 +103,10 @@ namespace XBOX_Platforming_Test
                         {
                             drawMe = true;
                         }
-                        if (player.yDir == YDir.Center && player.State == (PlayerState.Walking))
+                        // Pushing up starts it, like a save station: readyToInteract is consumed
+                        // so that one push starts one conversation, and letting go of up re-arms it.
+                        if (player.yDir == YDir.Up && player.State == (PlayerState.Walking))
                         {
-                            // readyToInteract is consumed so that one press starts one
-                            // conversation.
                             if (player.readyToInteract)
                             {
                                 Conversation.getInstance().convoKey = cKey;

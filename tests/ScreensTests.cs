@@ -100,13 +100,21 @@ namespace XBOX_Platforming_Test.Tests
             }
             Assert.Equal(GameState.Playing, host.Do(g => g.GameState));
 
-            // Walking on leaves the strip behind and enters the room's other trigger.
-            float x = host.Do(g => Game1.Player.Position.X);
+            // Walking on into the room's other trigger opens it only when up is pushed.
             hold(Keys.Left, 20);
+            Assert.Equal(GameState.Playing, host.Do(g => g.GameState));
+            host.Do(g => keys.Add(Keys.Up));
+            hold(Keys.Left, 5);
+            host.Do(g => keys.Remove(Keys.Up));
             host.Frames(30);
-            Assert.True(host.Do(g => Game1.Player.Position.X) < x);
             Assert.Equal("2IGR000", host.Do(g => Conversation.getInstance().convoKey));
             press(Keys.Space);
+            Assert.Equal(GameState.Playing, host.Do(g => g.GameState));
+
+            // Walking on inside it after its end does not open it again.
+            float x = host.Do(g => Game1.Player.Position.X);
+            hold(Keys.Left, 10);
+            Assert.InRange(host.Do(g => Game1.Player.Position.X), 607, x - 1);
             Assert.Equal(GameState.Playing, host.Do(g => g.GameState));
         }
 
