@@ -570,9 +570,9 @@ namespace XBOX_Platforming_Test.Bosses
                         Velocity = new Vector2(250, -1200);
                         jump2 = true;
                     }
-                    if (jump2 == true || Velocity.Y == 0)
+                    if (jump2 == true)
                     {
-                        if (drawPosition.X > 1035)
+                        if ((drawPosition.X > 1035) || Velocity.Y == 0)
                         {
                             Velocity = new Vector2(0, Velocity.Y);
                         }
