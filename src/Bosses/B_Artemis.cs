@@ -441,7 +441,7 @@ namespace XBOX_Platforming_Test.Bosses
                         shotVector *= 640;
                     }
                     EntityFactory.getInstance().makeEnemyBullet(new Vector2(Position.X - 28, Position.Y + 3), this, true);
-                    EntityFactory.getInstance().makeEnemyBullet(new Vector2(Position.X - 28, Position.Y + 3), this, true);
+                    EntityFactory.getInstance().makeEnemyBullet(new Vector2(Position.X - 28, Position.Y + 3), this, false);
                     shot2 = true;
                 }
 
