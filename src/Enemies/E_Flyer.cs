@@ -90,7 +90,6 @@ namespace XBOX_Platforming_Test.Enemies
                     || Game1.Player.Position.X < Position.X - 1000)
                 {
                     updateTimer = 0;
-                    base.Update(gameTime);
                 }
                 
                 if (updateTimer > 400)

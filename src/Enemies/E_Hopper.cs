@@ -105,14 +105,12 @@ namespace XBOX_Platforming_Test.Enemies
                 if (Velocity.Y != 0)
                 {
                     updateTimer = 0;
-                    base.Update(gameTime);
                 }
                 else if (Game1.Player.Position.X > (Position.X + 640) || Game1.Player.Position.X < (Position.X - 640)
                         || Game1.Player.Position.Y < (Position.Y - 512) || Game1.Player.Position.Y > (Position.Y + 512))
                 {
                     Velocity = new Vector2(0, 0);
                     updateTimer = 0;
-                    base.Update(gameTime);
                 }
                 else
                 {
