@@ -41,17 +41,14 @@ namespace XBOX_Platforming_Test.Levels
             game.TextureDictionary.addTexture(Level11_5.TEXTURE10);
             game.TextureDictionary.addTexture(Level11_6.TEXTURE2);
 
-            // The remaining room textures load on a background thread. CurrentThread is set before
-            // Start, so the game can see that a load is running.
-            System.Threading.Thread thread = new System.Threading.Thread(threadingRisky);
-            game.CurrentThread = thread;
-            thread.Start();
+            // The remaining room textures load here, on the main thread, so worldContent is never
+            // used by two threads at once. MonoGame makes each texture on the main thread anyway,
+            // so a loading thread that the main thread waited for would never finish.
+            threadingRisky();
         }
 
         /// <summary>
-        /// It warms worldContent with later rooms' art; the results are thrown away. It runs
-        /// alongside the main thread on the same ContentManager. CurrentThread is cleared only when
-        /// it finishes normally, so an exception part way leaves it set.
+        /// It warms worldContent with later rooms' art; the results are thrown away.
         /// </summary>
         public void threadingRisky()
         {
