@@ -8,7 +8,7 @@ using Microsoft.Xna.Framework.Input;
 namespace XBOX_Platforming_Test.Levels
 {
     /// <summary>
-    /// Room of 1280 by 850 with a breakable floor section that leads down to Level12_3.
+    /// Room of 1280 by 1024 with a breakable floor section that leads down to Level12_3.
     /// </summary>
     class Level12_2 : World
     {
@@ -26,7 +26,7 @@ namespace XBOX_Platforming_Test.Levels
             : base(game, wName)
         {
             Length = 1280;
-            Height = 850;
+            Height = 1024;
         }
 
         protected override void customLoadContent()
