@@ -80,6 +80,8 @@ namespace XBOX_Platforming_Test
             // constructor ensures.
             if (trackName != currentMusic.Name)
             {
+                currentMusic.Stop(AudioStopOptions.Immediate);
+                currentMusic.Dispose();
                 currentMusic = soundBank.GetCue(trackName);
                 currentMusic.Play();
             }
