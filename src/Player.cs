@@ -1122,7 +1122,7 @@ namespace XBOX_Platforming_Test
                 {
                     // Ducking uses the single frame at column 13, row 1.
                     spriteBatch.Draw(texture, new Rectangle((int)drawPosition.X - 40, (int)drawPosition.Y, width, height),
-                    new Rectangle(13 * width, 1 * height, -width, height), new Color((int)Colour.R, (int)Colour.G, (int)Colour.B, (int)playerAlpha));
+                    new Rectangle((13 + 1) * width, 1 * height, -width, height), new Color((int)Colour.R, (int)Colour.G, (int)Colour.B, (int)playerAlpha));
                     if (changedColour == true) { spriteBatch.Draw(ColourFX, new Vector2(drawPosition.X - 48, drawPosition.Y + 40), new Rectangle(ColourFrame * width, 0, width, height), Colour); }
                 }
             }
