@@ -221,6 +221,8 @@ namespace XBOX_Platforming_Test
                 // container blocks.
                 game.GameState = GameState.Loading;
 
+            StorageContainer container = null;
+            Stream stream = null;
             try
             {
                 // Open a storage container. 
@@ -228,12 +230,12 @@ namespace XBOX_Platforming_Test
 
                 // Wait for the WaitHandle to become signaled.
                 result.AsyncWaitHandle.WaitOne();
-                StorageContainer container = storageDevice.EndOpenContainer(result);
+                container = storageDevice.EndOpenContainer(result);
                 result.AsyncWaitHandle.Close();
 
                 string filename = game.GameName;
 
-                Stream stream = container.OpenFile(filename, FileMode.Open);
+                stream = container.OpenFile(filename, FileMode.Open);
                 XmlSerializer serializer = new XmlSerializer(typeof(GameData));
                 
                 GameData save = (GameData)serializer.Deserialize(stream);
@@ -246,9 +248,14 @@ namespace XBOX_Platforming_Test
             }
             catch                
             {
-                // levelName is not reset here. A new game keeps whatever levelName gameData held
-                // before, such as the last slot read by doPopulateMenu, or "EMPTY".
+                if (stream != null)
+                    stream.Close();
+                if (container != null)
+                    container.Dispose();
+
+                gameData.levelName = "L1: Pre-Mission";
                 gameData.worldName = "Level1I_1";
+                gameData.gameType = GameType.Normal;
                 game.GameType = GameType.Normal;
                 game.newGame = true;
 
@@ -379,6 +386,7 @@ namespace XBOX_Platforming_Test
         /// </summary>
         private void doPopulateMenu(StorageDevice storageDevice)
         {
+            StorageContainer container = null;
             try
             {
                 // Open a storage container. 
@@ -386,7 +394,7 @@ namespace XBOX_Platforming_Test
 
                 // Wait for the WaitHandle to become signaled.
                 result.AsyncWaitHandle.WaitOne();
-                StorageContainer container = storageDevice.EndOpenContainer(result);
+                container = storageDevice.EndOpenContainer(result);
                 result.AsyncWaitHandle.Close();
 
                 string filename = "commonData.sav";
@@ -500,6 +508,9 @@ namespace XBOX_Platforming_Test
 
                 game.WhiteEarned = unlockData.whiteEarned;
 
+                container.Dispose();
+                container = null;
+
                 // These flags are only set once every file above has been handled without an
                 // exception.
                 game.populated = true;
@@ -507,6 +518,8 @@ namespace XBOX_Platforming_Test
             }
             catch
             {
+                if (container != null)
+                    container.Dispose();
                 game.titleScreen.everythingOK = false;
                 game.populated = false;
             }
