@@ -34,7 +34,7 @@ namespace XBOX_Platforming_Test.fxObjects
                 // Reset to zero, not reduced by 200. Any overshoot is dropped, so spawns come
                 // slightly less often than every 200 ms.
                 updateTimer = 0;
-                if (EntityFactory.getInstance().HowManyActive<L5ParticleObject>() < 10 && game.GameState == GameState.Playing)
+                if (EntityFactory.getInstance().HowManyActive<L6ParticleObject>() < 10 && game.GameState == GameState.Playing)
                     EntityFactory.getInstance().makeFX_l6ParticleObject(game, this);
             }
         }

@@ -37,7 +37,7 @@ namespace XBOX_Platforming_Test.fxObjects {
             if (updateTimer > 200) {
                 updateTimer = 0;
                 // Caps live particles of this type at 10 across the whole game.
-                if (EntityFactory.getInstance().HowManyActive<L5ParticleObject>() < 10)
+                if (EntityFactory.getInstance().HowManyActive<L4ParticleObject>() < 10)
                     if (game.GameState == GameState.Playing)
                         EntityFactory.getInstance().makeFX_l4ParticleObject(game, this);
             }
