@@ -25,14 +25,11 @@ namespace XBOX_Platforming_Test.Levels
         }
 
         /// <summary>
-        /// Returns at once. The loading runs on a new thread, which is recorded in
-        /// game.CurrentThread.
+        /// Loads on the main thread, so worldContent is never used by two threads at once.
         /// </summary>
         public override void loadTextures(Game1 game)
         {
-            Thread currThread = new Thread(new ThreadStart(threadingRisky));
-            game.CurrentThread = currThread;
-            currThread.Start();
+            threadingRisky();
         }
 
         /// <summary>

@@ -42,13 +42,9 @@ namespace XBOX_Platforming_Test.Levels
             game.TextureDictionary.addTexture(Level21_5.TEXTURE13);
             game.TextureDictionary.addTexture(Level21_5.TEXTURE14);
 
-            // The remaining room art is preloaded on a separate thread so the first room can open
-            // without waiting for it.
-            Thread thread = new Thread(new ThreadStart(threadingRisky));
-            // The thread is published on game.CurrentThread, and threadingRisky clears it when it
-            // finishes, so a non-null value means the preload is still running.
-            game.CurrentThread = thread;
-            thread.Start(); 
+            // The remaining room art is preloaded on the main thread, so worldContent is never
+            // used by two threads at once.
+            threadingRisky();
 
         }
 
@@ -81,8 +77,6 @@ namespace XBOX_Platforming_Test.Levels
             game.worldContent.Load<Texture2D>("Levels\\Level 2-1\\L2S6_ConcBR");
             game.worldContent.Load<Texture2D>("Levels\\Level 2-1\\L2S6_ConcT");
 
-            // This line is reached only if every load succeeds; if one throws, CurrentThread keeps
-            // pointing at this thread.
             game.CurrentThread = null;
         }
     }

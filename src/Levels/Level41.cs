@@ -21,20 +21,15 @@ namespace XBOX_Platforming_Test.Levels
 
         /// <summary>
         /// Only the first room's backdrop textures go through the shared TextureDictionary here.
-        /// The later rooms' textures are loaded on a separate thread so the level can start before
-        /// they finish.
+        /// The later rooms' textures are loaded by threadingRisky.
         /// </summary>
         public override void loadTextures(Game1 game)
         {
             game.TextureDictionary.addTexture(Level41_1.TEXTUREBG);
             game.TextureDictionary.addTexture(Level41_1.TEXTUREMG);
 
-            // Run the huge, risky thread.
-            System.Threading.Thread t = new System.Threading.Thread(threadingRisky);
-            // game.CurrentThread stays set until threadingRisky finishes. Code that checks it can
-            // tell that the background load is still running.
-            game.CurrentThread = t;
-            t.Start();
+            // Runs on the main thread, so worldContent is never used by two threads at once.
+            threadingRisky();
         }
 
         /// <summary>
@@ -77,8 +72,6 @@ namespace XBOX_Platforming_Test.Levels
             game.worldContent.Load<Texture2D>(@"Levels\Level 4-1\L4S6_CrateM");
             game.worldContent.Load<Texture2D>(@"Levels\Level 4-1\L4S6_CrateR");
             game.worldContent.Load<Texture2D>(@"Levels\Level 4-1\L4S6_GroundL");
-            // Cleared only after the last load. If any Load throws, this line never runs and
-            // CurrentThread keeps pointing at the dead thread.
             game.CurrentThread = null;
         }
     }

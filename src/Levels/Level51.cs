@@ -21,11 +21,9 @@ namespace XBOX_Platforming_Test.Levels
             // reads later.
             game.TextureDictionary.addTexture(Level51_1.TEXTUREBG);
             game.TextureDictionary.addTexture(Level51_1.TEXTUREBG2);
-            // The room art is loaded on a background thread so starting the level does not wait
-            // for it. The thread is kept in CurrentThread while it runs.
-            System.Threading.Thread l3 = new System.Threading.Thread(threadingRisky);
-            game.CurrentThread = l3;
-            l3.Start();
+            // The room art is loaded on the main thread, so worldContent is never used by two
+            // threads at once.
+            threadingRisky();
         }
 
         public void threadingRisky()
@@ -64,7 +62,6 @@ namespace XBOX_Platforming_Test.Levels
             game.worldContent.Load<Texture2D>("Levels\\Level 5-1\\L5S6_CrateR");
             game.worldContent.Load<Texture2D>("Levels\\Level 5-1\\L5S6_dZoneT");
 
-            // Clearing CurrentThread marks that the background load has finished.
             game.CurrentThread = null;
         }
 
