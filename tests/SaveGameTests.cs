@@ -64,6 +64,38 @@ namespace XBOX_Platforming_Test.Tests
         }
 
         [Fact]
+        public void LoadingASlotWhoseFileIsGoneStartsANormalGameThoughTheMenuReadAWhiteOne()
+        {
+            host.Do(g =>
+            {
+                EntityFactoryTests.enterRoom(g, "L1: Checkpoint", "Level12_4", new Vector2(100, 1200));
+                g.GameName = "save1.sav";
+                g.GameType = GameType.Normal;
+                g.SaveGame.Save();
+                g.GameName = "save3.sav";
+                g.GameType = GameType.White;
+                g.SaveGame.Save();
+                g.SaveGame.SaveCommon();
+                g.SaveGame.populateMenu();
+            });
+            // Slot 1 was listed, then its file went before the player loads it.
+            File.Delete(file("save1.sav"));
+            host.Do(g =>
+            {
+                g.GameName = "save1.sav";
+                g.SaveGame.Load();
+                Assert.Equal("Level1I_1", g.CurrentWorld.WorldName);
+                Assert.Equal(GameType.Normal, g.GameType);
+                // Away before the room's opening conversation, which its fade-in holds, can open.
+                g.fadeIn(null, false);
+                EntityFactoryTests.enterRoom(g, "L1: Checkpoint", "Level12_4", new Vector2(100, 1200));
+                g.newGame = false;
+            });
+            host.Frames(30);
+            File.Delete(file("save3.sav"));
+        }
+
+        [Fact]
         public void MenuListsEachSlotOrEmptyAndReadsTheUnlockBack()
         {
             Directory.CreateDirectory(file(""));
