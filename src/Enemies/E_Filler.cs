@@ -23,14 +23,14 @@ namespace XBOX_Platforming_Test.Enemies
         public E_Filler(Game1 game, EnemyColour colour, EnemyType type) : base(game, colour, type)
         {
             this.width = 40;
-            this.height = 0x43;
+            this.height = 67;
             this.health = 25;
             this.damage = 15;
             this.weight = 0f;
             this.defeatedWeight = 1f;
             // Starts at the full downward bob speed, so the first update flips goingDown and
             // begins rising.
-            base.velocity.Y = 80f;
+            base.velocity.Y = YVEL_MAX;
             this.ignoreWalls = true;
         }
 
@@ -43,15 +43,15 @@ namespace XBOX_Platforming_Test.Enemies
         {
             if (base.State == EnemyState.Defeated)
             {
-                // Defeated sprite is the frame at x 0x240 (column 6 of 96-pixel cells), drawn
+                // Defeated sprite is the frame at x 576 (column 6 of 96-pixel cells), drawn
                 // unrotated.
-                spriteBatch.Draw(base.spriteSheet, new Rectangle(((int) this.drawPosition.X) - 0x1c, ((int) this.drawPosition.Y) + 4, 0x60, 0x60), new Rectangle(0x240, 0, 0x60, 0x60), base.Colour);
+                spriteBatch.Draw(base.spriteSheet, new Rectangle(((int) this.drawPosition.X) - 28, ((int) this.drawPosition.Y) + 4, 96, 96), new Rectangle(576, 0, 96, 96), base.Colour);
             }
             else
             {
                 // Origin (48,48) is the cell centre, so rotAngle tilts the sprite about its
-                // middle; the +0x16/+0x2c offsets shift that centre onto the hitbox.
-                spriteBatch.Draw(base.spriteSheet, new Rectangle((((int) this.drawPosition.X) + 0x16) + base.damageOffset, ((int) this.drawPosition.Y) + 0x2c, 0x60, 0x60), new Rectangle(this.frame * 0x60, 0, 0x60, 0x60), base.Colour, this.rotAngle, new Vector2(48f, 48f), SpriteEffects.None, 0f);
+                // middle; the +22/+44 offsets shift that centre onto the hitbox.
+                spriteBatch.Draw(base.spriteSheet, new Rectangle((((int) this.drawPosition.X) + 22) + base.damageOffset, ((int) this.drawPosition.Y) + 44, 96, 96), new Rectangle(this.frame * 96, 0, 96, 96), base.Colour, this.rotAngle, new Vector2(48f, 48f), SpriteEffects.None, 0f);
             }
         }
 
@@ -85,9 +85,9 @@ namespace XBOX_Platforming_Test.Enemies
                     // frames per half cycle at a fixed frame rate, independent of elapsed time.
                     if (this.goingDown)
                     {
-                        if ((base.velocity.Y + 2f) > 80f)
+                        if ((base.velocity.Y + 2f) > YVEL_MAX)
                         {
-                            base.velocity.Y = 80f;
+                            base.velocity.Y = YVEL_MAX;
                             this.goingDown = false;
                         }
                         else
@@ -95,9 +95,9 @@ namespace XBOX_Platforming_Test.Enemies
                             base.velocity.Y += 2f;
                         }
                     }
-                    else if ((base.velocity.Y - 2f) < -80f)
+                    else if ((base.velocity.Y - 2f) < YVEL_MIN)
                     {
-                        base.velocity.Y = -80f;
+                        base.velocity.Y = YVEL_MIN;
                         this.goingDown = true;
                     }
                     else
@@ -167,20 +167,20 @@ namespace XBOX_Platforming_Test.Enemies
                     {
                         base.velocity.X -= 12f;
                     }
-                    if (base.velocity.X > 320f)
+                    if (base.velocity.X > XVEL_MAX)
                     {
-                        base.velocity.X = 320f;
+                        base.velocity.X = XVEL_MAX;
                     }
-                    else if (base.velocity.X < -320f)
+                    else if (base.velocity.X < XVEL_MIN)
                     {
-                        base.velocity.X = -320f;
+                        base.velocity.X = XVEL_MIN;
                     }
                     if (this.shotTimer > 5000f)
                     {
                         // Shot direction is scaled to 512 and left in shotVector; the bullet
                         // spawns at the enemy's centre.
                         base.shotVector = base.getShotVector();
-                        base.shotVector = (Vector2) (base.shotVector * 512f);
+                        base.shotVector = base.shotVector * 512f;
                         EntityFactory.getInstance().makeEnemyBullet(new Vector2(this.Position.X + (this.width / 2), this.Position.Y + (this.height / 2)), this);
                         this.shotTimer = 0f;
                     }
