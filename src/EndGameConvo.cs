@@ -22,13 +22,13 @@ namespace XBOX_Platforming_Test
             this.weight = 0f;
             this.cKey = cKey;
             this.forcedConvo = forcedConvo;
-            base.Colour = new Color(0x80, 0x80, 0x80, 0x80);
+            base.Colour = new Color(128, 128, 128, 128);
             this.game = game;
         }
 
         public override void customDraw(SpriteBatch spriteBatch)
         {
-            spriteBatch.Draw(Game1.commonTextures.thumbStick, new Rectangle((int) ((this.drawPosition.X + (this.BoundingBox.Width / 2f)) - 44f), ((int) this.drawPosition.Y) - 0x6c, 0x58, 0x58), new Rectangle(this.frame * 0x40, 0, 0x40, 0x40), new Color(0xff, 160, 160, (int) this.drawAlpha));
+            spriteBatch.Draw(Game1.commonTextures.thumbStick, new Rectangle((int) ((this.drawPosition.X + (this.BoundingBox.Width / 2f)) - 44f), ((int) this.drawPosition.Y) - 108, 88, 88), new Rectangle(this.frame * 64, 0, 64, 64), new Color(255, 160, 160, (int) this.drawAlpha));
         }
 
         public override void onCollision(Entity other, Vector2 displacement)
@@ -82,15 +82,15 @@ namespace XBOX_Platforming_Test
             // when fully faded out.
             if (this.drawMe)
             {
-                if (this.drawAlpha < 0xff)
+                if (this.drawAlpha < 255)
                 {
-                    if ((this.drawAlpha + 0x10) >= 0xff)
+                    if ((this.drawAlpha + 16) >= 255)
                     {
-                        this.drawAlpha = 0xff;
+                        this.drawAlpha = 255;
                     }
                     else
                     {
-                        this.drawAlpha = (byte) (this.drawAlpha + 0x10);
+                        this.drawAlpha = (byte) (this.drawAlpha + 16);
                     }
                 }
             }
