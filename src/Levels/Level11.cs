@@ -44,13 +44,13 @@ namespace XBOX_Platforming_Test.Levels
             // The remaining room textures load here, on the main thread, so worldContent is never
             // used by two threads at once. MonoGame makes each texture on the main thread anyway,
             // so a loading thread that the main thread waited for would never finish.
-            threadingRisky();
+            preloadTextures();
         }
 
         /// <summary>
         /// It warms worldContent with later rooms' art; the results are thrown away.
         /// </summary>
-        public void threadingRisky()
+        public void preloadTextures()
         {
             game.worldContent.Load<Texture2D>("Levels\\Level 1-1\\L1S2_DeadBG");
             game.worldContent.Load<Texture2D>("Levels\\Level 1-1\\L1S2_DeadFG");

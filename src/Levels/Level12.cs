@@ -29,7 +29,7 @@ namespace XBOX_Platforming_Test.Levels
         /// </summary>
         public override void loadTextures(Game1 game)
         {
-            threadingRisky();
+            preloadTextures();
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace XBOX_Platforming_Test.Levels
         /// load it from later, so those later calls can return the cached asset. L1S11_BrickR and
         /// L1S11_BG go into levelContent to match Level12_5.
         /// </summary>
-        public void threadingRisky()
+        public void preloadTextures()
         {
             game.worldContent.Load<Texture2D>("Levels\\Level 1-2\\L1S8_BG");
             game.worldContent.Load<Texture2D>("Levels\\Level 1-2\\L1S8_BreakWall");

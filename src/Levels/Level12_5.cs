@@ -42,7 +42,7 @@ namespace XBOX_Platforming_Test.Levels
         protected override void customLoadContent()
         {
             // These two are loaded through levelContent, while the rest come from worldContent.
-            // Level12.threadingRisky preloads each asset into the same manager, so these Load
+            // Level12.preloadTextures preloads each asset into the same manager, so these Load
             // calls can return the cached copy.
             TEXTURE7 = game.levelContent.Load<Texture2D>("Levels\\Level 1-2\\L1S11_BrickR");
             TEXTURE5 = game.levelContent.Load<Texture2D>("Levels\\Level 1-2\\L1S11_BG");

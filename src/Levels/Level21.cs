@@ -44,11 +44,11 @@ namespace XBOX_Platforming_Test.Levels
 
             // The remaining room art is preloaded on the main thread, so worldContent is never
             // used by two threads at once.
-            threadingRisky();
+            preloadTextures();
 
         }
 
-        public void threadingRisky()
+        public void preloadTextures()
         {
             // Each result is discarded; the loads only fill the worldContent cache for rooms 2 to
             // 6.

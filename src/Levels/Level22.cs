@@ -35,7 +35,7 @@ namespace XBOX_Platforming_Test.Levels
         /// Loads textures for later rooms into worldContent without keeping the results, so they
         /// are already cached when those rooms ask for them.
         /// </summary>
-        public void threadingRisky()
+        public void preloadTextures()
         {
             // These are grouped by room: S8, S9, S10, then S11.
             game.worldContent.Load<Texture2D>("Levels\\Level 2-2\\L2S8_BG");

@@ -33,7 +33,7 @@ namespace XBOX_Platforming_Test.Levels
         }
 
         //All of the textures that would be unique to this level
-        public void threadingRisky()
+        public void preloadTextures()
         {
             game.worldContent.Load<Texture2D>("Levels\\Level 3-1\\L3S2_BG");
             game.worldContent.Load<Texture2D>("Levels\\Level 3-1\\L3S2_Moss");

@@ -21,7 +21,7 @@ namespace XBOX_Platforming_Test.Levels
 
         /// <summary>
         /// Only the first room's backdrop textures go through the shared TextureDictionary here.
-        /// The later rooms' textures are loaded by threadingRisky.
+        /// The later rooms' textures are loaded by preloadTextures.
         /// </summary>
         public override void loadTextures(Game1 game)
         {
@@ -29,7 +29,7 @@ namespace XBOX_Platforming_Test.Levels
             game.TextureDictionary.addTexture(Level41_1.TEXTUREMG);
 
             // Runs on the main thread, so worldContent is never used by two threads at once.
-            threadingRisky();
+            preloadTextures();
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace XBOX_Platforming_Test.Levels
         /// discarded; the call only warms the content manager, so a later Load of the same path in
         /// a room returns the cached asset. Paths must match the ones the rooms use exactly.
         /// </summary>
-        public void threadingRisky()
+        public void preloadTextures()
         {
             // Level4 2
             game.worldContent.Load<Texture2D>(@"Levels\Level 4-1\L4S2_BG");

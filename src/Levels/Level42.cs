@@ -35,7 +35,7 @@ namespace XBOX_Platforming_Test.Levels
         /// the results, so later loads can reuse them. It clears game.CurrentThread when done, so
         /// it is meant to run as the body of that thread.
         /// </summary>
-        public void threadingRisky()
+        public void preloadTextures()
         {
             game.worldContent.Load<Texture2D>("Levels\\Level 4-2\\L4S8_BG");
             game.worldContent.Load<Texture2D>("Levels\\Level 4-2\\L4S8_CrateL");

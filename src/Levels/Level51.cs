@@ -23,10 +23,10 @@ namespace XBOX_Platforming_Test.Levels
             game.TextureDictionary.addTexture(Level51_1.TEXTUREBG2);
             // The room art is loaded on the main thread, so worldContent is never used by two
             // threads at once.
-            threadingRisky();
+            preloadTextures();
         }
 
-        public void threadingRisky()
+        public void preloadTextures()
         {
             // The returned textures are thrown away; the point is to fill the content manager's
             // cache, so later loads of the same names return at once.

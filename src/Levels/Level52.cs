@@ -22,7 +22,7 @@ namespace XBOX_Platforming_Test.Levels
         public override void loadTextures(Game1 game)
         {
             // Only the shared background of the first room is registered up front; later rooms'
-            // art is loaded by threadingRisky.
+            // art is loaded by preloadTextures.
             game.TextureDictionary.addTexture(Level52_7.TEXTUREBG);
         }
 
@@ -31,7 +31,7 @@ namespace XBOX_Platforming_Test.Levels
         /// already in the content cache. The local variables are discarded; only the load side
         /// effect matters.
         /// </summary>
-        public void threadingRisky()
+        public void preloadTextures()
         {
             Texture2D Texture5 = game.worldContent.Load<Texture2D>("Levels\\Level 5-2\\L5S8_ConcB");
             Texture2D Texture6 = game.worldContent.Load<Texture2D>("Levels\\Level 5-2\\L5S8_ConcT");
