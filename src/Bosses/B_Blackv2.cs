@@ -40,7 +40,7 @@ namespace XBOX_Platforming_Test.Bosses
         SoundEffect SFXwarning;
 
         EnemyColour dZoneAttackColour;
-        Decoration dZoneLol;
+        Decoration dZone;
         Color newColour;
 
         Decoration dTop;
@@ -63,7 +63,7 @@ namespace XBOX_Platforming_Test.Bosses
             damage = 8;
             beginConvoKey = "6WPF000";
             endConvoKey = "6WDE000";
-            this.dZoneLol = dZone;
+            this.dZone = dZone;
             this.dTop = top;
             this.dBottom = bottom;
         }
@@ -403,15 +403,15 @@ namespace XBOX_Platforming_Test.Bosses
                     {
                         // Alpha 0 sets the zone colour target without showing it yet. Full alpha
                         // comes in the next step.
-                        this.dZoneLol.targetColour = new Color(219, 51, 51, 0);
+                        this.dZone.targetColour = new Color(219, 51, 51, 0);
                     }
                     else if (this.dZoneAttackColour == EnemyColour.Blue)
                     {
-                        this.dZoneLol.targetColour = new Color(62, 80, 223, 0);
+                        this.dZone.targetColour = new Color(62, 80, 223, 0);
                     }
                     else
                     {
-                        this.dZoneLol.targetColour = new Color(238, 231, 17, 0);
+                        this.dZone.targetColour = new Color(238, 231, 17, 0);
                     }
 
                     EntityFactory.getInstance().makeFX_colouredExplosion(this, this.newColour);
@@ -422,8 +422,8 @@ namespace XBOX_Platforming_Test.Bosses
                 {
                     if (this.dZoneAttackColour == EnemyColour.Red)
                     {
-                        this.dZoneLol.targetColour = new Color(219, 51, 51, 255);
-                        this.dZoneLol.Colour = new Color(219, 51, 51, 255);
+                        this.dZone.targetColour = new Color(219, 51, 51, 255);
+                        this.dZone.Colour = new Color(219, 51, 51, 255);
                         // Three increase steps push the top and bottom decorations toward the zone
                         // colour.
                         this.dTop.targetColour = ColourEngine.increaseRed(this.dTop.targetColour);
@@ -435,8 +435,8 @@ namespace XBOX_Platforming_Test.Bosses
                     }
                     else if (this.dZoneAttackColour == EnemyColour.Blue)
                     {
-                        this.dZoneLol.targetColour = new Color(62, 80, 223, 255);
-                        this.dZoneLol.Colour = new Color(62, 80, 223, 255);
+                        this.dZone.targetColour = new Color(62, 80, 223, 255);
+                        this.dZone.Colour = new Color(62, 80, 223, 255);
                         this.dTop.targetColour = ColourEngine.increaseBlue(this.dTop.targetColour);
                         this.dTop.targetColour = ColourEngine.increaseBlue(this.dTop.targetColour);
                         this.dTop.targetColour = ColourEngine.increaseBlue(this.dTop.targetColour);
@@ -446,8 +446,8 @@ namespace XBOX_Platforming_Test.Bosses
                     }
                     else
                     {
-                        this.dZoneLol.targetColour = new Color(238, 231, 17, 255);
-                        this.dZoneLol.Colour = new Color(238, 231, 17, 255);
+                        this.dZone.targetColour = new Color(238, 231, 17, 255);
+                        this.dZone.Colour = new Color(238, 231, 17, 255);
                         this.dTop.targetColour = ColourEngine.increaseYellow(this.dTop.targetColour);
                         this.dTop.targetColour = ColourEngine.increaseYellow(this.dTop.targetColour);
                         this.dTop.targetColour = ColourEngine.increaseYellow(this.dTop.targetColour);
@@ -485,7 +485,7 @@ namespace XBOX_Platforming_Test.Bosses
                 }
                 else if (updateTimer > (400 + 0 + 500 + 500 + 300))
                 {
-                    this.dZoneLol.Colour = new Color(0, 0, 0, 0);
+                    this.dZone.Colour = new Color(0, 0, 0, 0);
                     shot1 = false;
                     shot2 = false;
                     shot3 = false;

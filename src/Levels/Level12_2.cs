@@ -20,7 +20,7 @@ namespace XBOX_Platforming_Test.Levels
         private Texture2D TEXTURE6;
         private Texture2D TEXTURE7;
 
-        private Texture2D TEXTURELOL;
+        private Texture2D TEXTUREPRELOAD;
 
         public Level12_2(Game1 game, String wName)
             : base(game, wName)
@@ -38,7 +38,7 @@ namespace XBOX_Platforming_Test.Levels
             TEXTURE7 = game.worldContent.Load<Texture2D>(@"Levels\Level 1-2\L1S8_ConcR");
 
             // Loaded through levelContent rather than worldContent, but never used in this method.
-            TEXTURELOL = game.levelContent.Load<Texture2D>(@"Levels\Level 1-2\L1S11_BG");
+            TEXTUREPRELOAD = game.levelContent.Load<Texture2D>(@"Levels\Level 1-2\L1S11_BG");
 
             #region DECORATIONS
 

@@ -37,7 +37,7 @@ namespace XBOX_Platforming_Test.Levels
         Texture2D TEXTURE9;
         Texture2D TEXTURE10;
         Texture2D TEXTURE11;
-        Texture2D TEXTURELOL;
+        Texture2D TEXTUREPRELOAD;
 
 
         public Level12_3(Game1 game,string wName)
@@ -76,7 +76,7 @@ namespace XBOX_Platforming_Test.Levels
             TEXTURE10 = game.worldContent.Load<Texture2D>(@"Levels\Level 1-2\L1S9_Floor");
             TEXTURE11 = game.worldContent.Load<Texture2D>(@"Levels\Level 1-2\L1S9_dZone");
 
-            TEXTURELOL = game.levelContent.Load<Texture2D>(@"Levels\Level 1-2\L1S11_BrickR");
+            TEXTUREPRELOAD = game.levelContent.Load<Texture2D>(@"Levels\Level 1-2\L1S11_BrickR");
 
 
 

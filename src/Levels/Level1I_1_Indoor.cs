@@ -22,7 +22,7 @@ namespace XBOX_Platforming_Test.Levels
         //special FX stuff for the arrow on the computer
         private float fxFloat;
         private byte fxAlpha;
-        private bool lolTest;
+        private bool openingStarted;
         private Decoration arrow;
         private Texture2D ARROW;
 
@@ -39,9 +39,9 @@ namespace XBOX_Platforming_Test.Levels
             loadedVector = new Vector2(1030f, 1514f);
             fxFloat = 0;
             fxAlpha = 0;
-            // lolTest is a fresh instance field and is always false here, so this block runs on
+            // openingStarted is a fresh instance field and is always false here, so this block runs on
             // every construction.
-            if (!lolTest)
+            if (!openingStarted)
             {
                 Game1.Player.resetPlayer();
                 if (game.GameType == GameType.Normal)
@@ -52,7 +52,7 @@ namespace XBOX_Platforming_Test.Levels
                 {
                     game.fadeIn("WSSC000", true);
                 }
-                lolTest = true;
+                openingStarted = true;
             }
         }
 

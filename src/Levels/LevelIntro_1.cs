@@ -16,7 +16,7 @@ namespace XBOX_Platforming_Test.Levels
     public class LevelIntro_1 : World
     {
 
-        private bool lolTest;
+        private bool openingStarted;
 
         private Texture2D TEXTURE0;
         private Texture2D TEXTURE1;
@@ -62,12 +62,12 @@ namespace XBOX_Platforming_Test.Levels
             Height = 720;
             loadedVector = new Vector2(0,0);
             
-            // lolTest is a fresh instance field, so it is always false here and fadeIn runs for
+            // openingStarted is a fresh instance field, so it is always false here and fadeIn runs for
             // every new instance of this room.
-            if (!lolTest)
+            if (!openingStarted)
             {
                 game.fadeIn(true);
-                lolTest = true;
+                openingStarted = true;
             }
 
             fxAlpha = 255;
