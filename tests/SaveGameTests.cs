@@ -75,6 +75,8 @@ namespace XBOX_Platforming_Test.Tests
                 g.GameName = "save3.sav";
                 g.GameType = GameType.White;
                 g.SaveGame.Save();
+                // Settings on file, as for anyone who has played: a load takes its volumes and
+                // screen size from them.
                 g.SaveGame.SaveCommon();
                 g.SaveGame.populateMenu();
             });

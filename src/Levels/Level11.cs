@@ -41,9 +41,8 @@ namespace XBOX_Platforming_Test.Levels
             game.TextureDictionary.addTexture(Level11_5.TEXTURE10);
             game.TextureDictionary.addTexture(Level11_6.TEXTURE2);
 
-            // The remaining room textures load here, on the main thread, so worldContent is never
-            // used by two threads at once. MonoGame makes each texture on the main thread anyway,
-            // so a loading thread that the main thread waited for would never finish.
+            // The remaining room textures load on the main thread, so worldContent is never used
+            // by two threads at once.
             preloadTextures();
         }
 
