@@ -98,6 +98,11 @@ namespace XBOX_Platforming_Test
                 result.AsyncWaitHandle.Close();
                 string filename = "commonData.sav";
 
+                // Serialize first, so a failure leaves the old file in place.
+                MemoryStream data = new MemoryStream();
+                XmlSerializer serializer = new XmlSerializer(typeof(CommonData));
+                serializer.Serialize(data, commonData);
+
                 // Check to see whether the save exists.
                 if (container.FileExists(filename))
                     // Delete it so that we can create one fresh.
@@ -105,10 +110,7 @@ namespace XBOX_Platforming_Test
 
                 // Create actual data
                 Stream stream = container.CreateFile(filename);
-
-                // Serialize
-                XmlSerializer serializer = new XmlSerializer(typeof(CommonData));
-                serializer.Serialize(stream, commonData);
+                data.WriteTo(stream);
 
                 // Close the file
                 stream.Close();
@@ -173,6 +175,11 @@ namespace XBOX_Platforming_Test
                 result.AsyncWaitHandle.Close();
                 string filename = game.GameName;                         
 
+                // Serialize first, so a failure leaves the old file in place.
+                MemoryStream data = new MemoryStream();
+                XmlSerializer serializer = new XmlSerializer(typeof(GameData));
+                serializer.Serialize(data, gameData);
+
                 // Check to see whether the save exists.
                 if (container.FileExists(filename))
                     // Delete it so that we can create one fresh.
@@ -180,10 +187,7 @@ namespace XBOX_Platforming_Test
 
                 // Create actual data
                 Stream stream = container.CreateFile(filename);
-
-                // Serialize
-                XmlSerializer serializer = new XmlSerializer(typeof(GameData));
-                serializer.Serialize(stream, gameData);
+                data.WriteTo(stream);
 
                 // Close the file
                 stream.Close();
@@ -341,6 +345,11 @@ namespace XBOX_Platforming_Test
                 result.AsyncWaitHandle.Close();
                 string filename = "unlockData.sav";
 
+                // Serialize first, so a failure leaves the old file in place.
+                MemoryStream data = new MemoryStream();
+                XmlSerializer serializer = new XmlSerializer(typeof(UnlockData));
+                serializer.Serialize(data, unlockData);
+
                 // Check to see whether the save exists.
                 if (container.FileExists(filename))
                     // Delete it so that we can create one fresh.
@@ -348,10 +357,7 @@ namespace XBOX_Platforming_Test
 
                 // Create actual data
                 Stream stream = container.CreateFile(filename);
-
-                // Serialize
-                XmlSerializer serializer = new XmlSerializer(typeof(UnlockData));
-                serializer.Serialize(stream, unlockData);
+                data.WriteTo(stream);
 
                 // Close the file
                 stream.Close();
